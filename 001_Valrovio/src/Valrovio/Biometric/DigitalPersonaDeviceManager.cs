@@ -1,0 +1,29 @@
+using Microsoft.Win32;
+
+namespace Valrovio.Biometric
+{
+	public class DigitalPersonaDeviceManager
+	{
+		/// <summary>
+		/// True only when the One Touch RTE Version starts with "1.6.1"; empty, null or any other
+		/// version gives false.
+		/// </summary>
+		public static bool VerifyDriversFor4500Installed()
+		{
+			string version = Valrovio.Framework.Helper.RegistryHelper.SearchSubKeysRecursive(Registry.LocalMachine.OpenSubKey(@"SOFTWARE\DigitalPersona\Products\One Touch RTE"), "Version");
+						
+			if (string.IsNullOrEmpty(version))
+			{
+				return false;
+			}
+			else if (version.StartsWith("1.6.1"))
+			{
+				return true;
+			}
+			else
+			{
+				return false;
+			}
+		}
+	}
+}

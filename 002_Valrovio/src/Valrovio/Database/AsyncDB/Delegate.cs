@@ -1,0 +1,4 @@
+namespace Valrovio.Database.AsyncDB
+{
+                public delegate void ConnectCompletedHandler(object sender, ConnectCompletedEventArgs ev);
+}

@@ -1,0 +1,30 @@
+using System;
+using System.Data.SqlClient;
+using System.Data;
+
+namespace Valrovio.Database.BackupRestore
+{
+	public class BackupDatabase
+	{
+		public BackupDatabase()
+		{}
+        public void Backup(string Server, string Instance, string User, string Password, string BackupFileName, string DatabaseToBackup)
+		{
+			SqlConnection Conn = new SqlConnection();
+			
+			Conn.ConnectionString = Helper.ConnectionString(Server, Instance, "master", User, Password);
+			try
+			{
+				Conn.Open();
+				SqlCommand cmd = new SqlCommand();
+				cmd.CommandType = CommandType.Text;
+				cmd.Connection = Conn;
+				SqlDataReader rdr = cmd.ExecuteReader();
+			}
+			catch(Exception ex)
+			{
+				throw ex;
+			}
+		}
+	}
+}

@@ -1,0 +1,75 @@
+using System;
+using System.Windows.Forms;
+using System.Data.SqlClient;
+using System.Data;
+using System.IO;
+
+
+namespace Valrovio.Database.Utilities
+{
+	public class DBExport
+	{
+		public DBExport()
+		{}
+
+
+		public static void ExportDataTableToFile(DataTable DataTable, string FilePath, string DelimeterCharacter, string QualifierCharacter)
+		{
+			StreamWriter sw = File.CreateText(FilePath);
+			
+			foreach (DataColumn dc in DataTable.Columns)
+			{
+				sw.Write(dc.Caption);
+				sw.Write(DelimeterCharacter);
+			}
+			sw.Write("\r\n");
+
+			foreach(DataRow dr in DataTable.Rows) 
+			{
+				foreach(DataColumn dc in dr.Table.Columns) 
+				{
+					sw.Write(dr[dc]);
+					if(DataTable.Columns.IndexOf(dc) < DataTable.Columns.Count)
+					{
+						sw.Write(DelimeterCharacter);
+					}
+				}
+				sw.Write("\r\n");
+			}
+			sw.Close();
+		}
+
+		public static void ExportDataTableToFile(DataTable DataTable, string FilePath, string DelimeterCharacter, string[] Columns)
+		{
+			StreamWriter sw = File.CreateText(FilePath);
+			
+			int i=0;
+			foreach (String s in Columns)
+			{
+				sw.Write(DataTable.Columns[s].Caption);
+				if(i < Columns.Length-1)
+				{
+					sw.Write(DelimeterCharacter);
+				}
+				i++;
+			}
+			sw.Write("\r\n");
+
+			foreach(DataRow dr in DataTable.Rows) 
+			{
+				i=0;
+				foreach(String s in Columns) 
+				{
+					sw.Write(dr[s]);
+					if(i < Columns.Length-1)
+					{
+						sw.Write(DelimeterCharacter);
+					}
+					i++;
+				}
+				sw.Write("\r\n");
+			}
+			sw.Close();
+		}
+	}
+}

@@ -1,0 +1,16 @@
+namespace Valrovio.Diagnostics
+{
+	public enum LogType
+	{
+		EventLog,
+		Email,
+		Both
+	}
+
+	public enum EventType
+	{
+		Information,
+		Warning,
+		Error
+	}
+}
