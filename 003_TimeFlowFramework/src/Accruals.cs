@@ -1,6 +1,6 @@
 using System.Data.SqlClient;
 using System;
-using Valrovio.Framework.Database;
+using Valrovio.Database;
 using Valrovio.Framework.Helper.DateTimeHelper.TimeZoneHelper;
 using Valrovio.Framework;
 
@@ -24,8 +24,8 @@ namespace TimeFlow.Framework
 				// Falls back to day 1 and month 1 when the configuration key is absent. A stored
 				// value that is not an integer makes int.Parse throw, and an impossible day/month
 				// pair makes the fiscal date constructor throw.
-				int day = int.Parse(DatabaseLookup.DLookup("configuration_configurationvalue", "configuration", "configuration_configurationkey = 'fiscalday'", sqlconnectionstring, "1").ToString());
-				int month = int.Parse(DatabaseLookup.DLookup("configuration_configurationvalue", "configuration", "configuration_configurationkey = 'fiscalmonth'", sqlconnectionstring, "1").ToString());
+				int day = int.Parse(Lookup.DLookup("configuration_configurationvalue", "configuration", "configuration_configurationkey = 'fiscalday'", sqlconnectionstring, "1").ToString());
+				int month = int.Parse(Lookup.DLookup("configuration_configurationvalue", "configuration", "configuration_configurationkey = 'fiscalmonth'", sqlconnectionstring, "1").ToString());
 
 				int year = dtTimeZoneLocalTime.Year;
 				// The fiscal start is always placed in the local year being processed. With fiscal

@@ -1,6 +1,6 @@
 using System;
 using System.Data;
-using Valrovio.Framework.Database;
+using Valrovio.Database;
 using Valrovio.Framework.Helper;
 using Valrovio.Framework.Helper.DateTimeHelper.TimeZoneHelper;
 
@@ -20,7 +20,7 @@ namespace TimeFlow.Framework
 		/// <param name="ConnectionString"></param>
 		/// <returns>number of hours offset from UTC</returns>
 		public static double GetEmployeeUTCOffsetByLocalDateTime(DateTime LocalTime, int EmployeeId, string ConnectionString) {
-			DataTable dt = DatabaseLookup.DLookupDataTable("getutcdate() as ServerUTCDateTime, getdate() as ServerLocalDateTime, employee_timezone", "employee", "employee_employee_id = " + EmployeeId.ToString(), ConnectionString);
+			DataTable dt = Lookup.DLookupDataTable("getutcdate() as ServerUTCDateTime, getdate() as ServerLocalDateTime, employee_timezone", "employee", "employee_employee_id = " + EmployeeId.ToString(), ConnectionString);
 			// Rows[0] throws when the employee id has no row, and the string cast throws on a
 			// database null. Only an empty string reaches the missing time-zone exception.
 			string _timezone = (string)dt.Rows[0]["employee_timezone"];
@@ -46,7 +46,7 @@ namespace TimeFlow.Framework
 		{
 			double offset = 0;
 
-			DataTable dt = DatabaseLookup.DLookupDataTable("getutcdate() as ServerUTCDateTime, getdate() as ServerLocalDateTime, employee_timezone", "employee", "employee_employee_id = " + EmployeeId.ToString(), ConnectionString);
+			DataTable dt = Lookup.DLookupDataTable("getutcdate() as ServerUTCDateTime, getdate() as ServerLocalDateTime, employee_timezone", "employee", "employee_employee_id = " + EmployeeId.ToString(), ConnectionString);
 			// Re-wraps the server UTC value with Kind Utc so the offset lookup treats it as UTC
 			// and not server-local time.
 			DateTime ServerTime = new DateTime(((DateTime)dt.Rows[0]["ServerUTCDateTime"]).Ticks, DateTimeKind.Utc);

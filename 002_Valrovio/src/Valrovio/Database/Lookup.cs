@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using System.Data;
 using System.Data.SqlClient;
 
 namespace Valrovio.Database
@@ -141,6 +142,14 @@ namespace Valrovio.Database
                 Conn.Close();
             }
             return defaultvalue;
+        }
+
+        public static DataTable DLookupDataTable(string Columns, string Table, string Filter, string Connection)
+        {
+            DataTable dt = new DataTable(Table);
+            using (SqlDataAdapter adapter = new SqlDataAdapter("SELECT " + Columns + " FROM " + Table + " where " + Filter, Connection))
+                adapter.Fill(dt);
+            return dt;
         }
 
         #endregion

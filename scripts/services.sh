@@ -1,0 +1,39 @@
+#!/usr/bin/env bash
+# Starts and stops the services the program and the tests run against: PostgreSQL, an SMTP
+# server, and the stand-ins of stubs/. Sourced by test.sh and start.sh.
+ROOT=$(cd "$(dirname "${BASH_SOURCE[0]}")/.." && pwd)
+RUN=${PUNCHIN_RUN:-/tmp/punchin-run}
+PG_BIN=$(ls -d /usr/lib/postgresql/*/bin | sort -V | tail -n 1)
+export PUNCHIN_PG_PORT=${PUNCHIN_PG_PORT:-55432}
+export PUNCHIN_SQL_PORT=${PUNCHIN_SQL_PORT:-51433}
+export PUNCHIN_SMTP_PORT=${PUNCHIN_SMTP_PORT:-52525}
+export PUNCHIN_ACCOUNT_PORT=${PUNCHIN_ACCOUNT_PORT:-58080}
+export PUNCHIN_RUN=$RUN
+export MONO_IOMAP=all
+export MONO_EVENTLOG_TYPE=local:$RUN/eventlog
+export PUNCHIN_SAMPLES=$RUN/samples
+
+services_start() {
+    services_stop
+    rm -rf "$RUN"
+    mkdir -p "$RUN/eventlog" "$RUN/samples"
+    chmod 777 "$RUN"
+    # PostgreSQL refuses to run as root: the cluster belongs to the postgres user.
+    local as=""
+    [ "$(id -u)" = 0 ] && as="runuser -u postgres --"
+    $as "$PG_BIN/initdb" -D "$RUN/pg" -A trust -U postgres >/dev/null
+    $as "$PG_BIN/pg_ctl" -D "$RUN/pg" -o "-p $PUNCHIN_PG_PORT -k $RUN -c listen_addresses=127.0.0.1" -l "$RUN/pg.log" -w start >/dev/null
+    python3 -m aiosmtpd -n -l 127.0.0.1:$PUNCHIN_SMTP_PORT -c aiosmtpd.handlers.Mailbox "$RUN/mail" >"$RUN/smtp.log" 2>&1 &
+    echo $! > "$RUN/smtp.pid"
+}
+
+services_stop() {
+    for f in "$RUN"/*.pid; do
+        [ -f "$f" ] && kill "$(cat "$f")" 2>/dev/null || true
+    done
+    if [ -d "$RUN/pg" ]; then
+        local as=""
+        [ "$(id -u)" = 0 ] && as="runuser -u postgres --"
+        $as "$PG_BIN/pg_ctl" -D "$RUN/pg" -m fast -w stop >/dev/null 2>&1 || true
+    fi
+}
