@@ -6,12 +6,22 @@ RUN=${PUNCHIN_RUN:-/tmp/punchin-run}
 PG_BIN=$(ls -d /usr/lib/postgresql/*/bin | sort -V | tail -n 1)
 export PUNCHIN_PG_PORT=${PUNCHIN_PG_PORT:-55432}
 export PUNCHIN_SQL_PORT=${PUNCHIN_SQL_PORT:-51433}
-export PUNCHIN_SMTP_PORT=${PUNCHIN_SMTP_PORT:-52525}
+export PUNCHIN_SMTP_PORT=${PUNCHIN_SMTP_PORT:-25}
 export PUNCHIN_ACCOUNT_PORT=${PUNCHIN_ACCOUNT_PORT:-58080}
 export PUNCHIN_RUN=$RUN
 export MONO_IOMAP=all
 export MONO_EVENTLOG_TYPE=local:$RUN/eventlog
 export PUNCHIN_SAMPLES=$RUN/samples
+
+# Waits until something listens on 127.0.0.1:$1 (at most 60 s).
+wait_port() {
+    for i in $(seq 1 600); do
+        (exec 3<>/dev/tcp/127.0.0.1/$1) 2>/dev/null && return 0
+        sleep 0.1
+    done
+    echo "nothing listens on port $1" >&2
+    return 1
+}
 
 services_start() {
     services_stop
@@ -23,8 +33,9 @@ services_start() {
     [ "$(id -u)" = 0 ] && as="runuser -u postgres --"
     $as "$PG_BIN/initdb" -D "$RUN/pg" -A trust -U postgres >/dev/null
     $as "$PG_BIN/pg_ctl" -D "$RUN/pg" -o "-p $PUNCHIN_PG_PORT -k $RUN -c listen_addresses=127.0.0.1" -l "$RUN/pg.log" -w start >/dev/null
-    python3 -m aiosmtpd -n -l 127.0.0.1:$PUNCHIN_SMTP_PORT -c aiosmtpd.handlers.Mailbox "$RUN/mail" >"$RUN/smtp.log" 2>&1 &
+    /usr/bin/python3 -m aiosmtpd -n -l 127.0.0.1:$PUNCHIN_SMTP_PORT -c aiosmtpd.handlers.Mailbox "$RUN/mail" >"$RUN/smtp.log" 2>&1 &
     echo $! > "$RUN/smtp.pid"
+    wait_port $PUNCHIN_SMTP_PORT
 }
 
 services_stop() {

@@ -113,31 +113,38 @@ namespace Valrovio.Email
 
                 //Read Stream
                 StreamReader clientStatusCheck = new StreamReader(objTCPClient.GetStream());
+                clientStatusCheck.ReadLine();
 
                 strRcpt = "HELO server " + strLF;
                 b = Encoding.ASCII.GetBytes(strRcpt.ToCharArray());
                 objNSStream.Write(b, 0, b.Length);
+                clientStatusCheck.ReadLine();
 
                 strRcpt = "MAIL FROM: <" + m_strMailFrom + ">" + strLF;
                 b = Encoding.ASCII.GetBytes(strRcpt.ToCharArray());
                 objNSStream.Write(b, 0, b.Length);
+                clientStatusCheck.ReadLine();
 
                 strRcpt = "RCPT TO: <" + m_strRcptTo + ">" + strLF;
                 b = Encoding.ASCII.GetBytes(strRcpt.ToCharArray());
                 objNSStream.Write(b, 0, b.Length);
+                clientStatusCheck.ReadLine();
 
 
                 strRcpt = "DATA " + strLF;
                 b = Encoding.ASCII.GetBytes(strRcpt.ToCharArray());
                 objNSStream.Write(b, 0, b.Length);
+                clientStatusCheck.ReadLine();
 
                 strRcpt = "SUBJECT: " + m_strSubject + strLF + "TO:" + m_strRcptTo + strLF + m_strData + strLF + "." + strLF;
                 b = Encoding.ASCII.GetBytes(strRcpt.ToCharArray());
                 objNSStream.Write(b, 0, b.Length);
+                clientStatusCheck.ReadLine();
 
                 strRcpt = "QUIT " + strLF;
                 b = Encoding.ASCII.GetBytes(strRcpt.ToCharArray());
                 objNSStream.Write(b, 0, b.Length);
+                clientStatusCheck.ReadLine();
 
                 objNSStream.Close();
                 clientStatusCheck.Close();

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace Valrovio.Framework.Helper.DateTimeHelper.TimeZoneHelper
 {
@@ -12,7 +13,8 @@ namespace Valrovio.Framework.Helper.DateTimeHelper.TimeZoneHelper
         private static List<TimeZoneItem> ms_listTimeZones;
 
         /// <summary>
-        /// The system's time zones; where several share a standard name, the first one stands for it.
+        /// The system's time zones; where several share a standard name, the local zone stands for it,
+        /// else the first of those that observe daylight saving this year, else the first one.
         /// </summary>
         public static List<TimeZoneItem> TimeZones
         {
@@ -22,7 +24,11 @@ namespace Valrovio.Framework.Helper.DateTimeHelper.TimeZoneHelper
                 {
                     List<TimeZoneItem> list = new List<TimeZoneItem>();
                     HashSet<string> names = new HashSet<string>();
+                    int year = DateTime.Today.Year;
                     List<TimeZoneInfo> zones = new List<TimeZoneInfo>(TimeZoneInfo.GetSystemTimeZones());
+                    zones.Sort((a, b) => a.Id.CompareTo(b.Id));
+                    zones = zones.FindAll(zone => zone.IsDaylightSavingTime(new DateTime(year, 1, 15)) || zone.IsDaylightSavingTime(new DateTime(year, 7, 15)))
+                        .Concat(zones).ToList();
                     zones.Insert(0, TimeZoneInfo.Local);
                     foreach (TimeZoneInfo zone in zones)
                     {
