@@ -8,10 +8,14 @@ export PUNCHIN_PG_PORT=${PUNCHIN_PG_PORT:-55432}
 export PUNCHIN_SQL_PORT=${PUNCHIN_SQL_PORT:-51433}
 export PUNCHIN_SMTP_PORT=${PUNCHIN_SMTP_PORT:-25}
 export PUNCHIN_ACCOUNT_PORT=${PUNCHIN_ACCOUNT_PORT:-58080}
+export PUNCHIN_ACCOUNT_URL=http://127.0.0.1:$PUNCHIN_ACCOUNT_PORT/
+export PUNCHIN_DRIVER_SETUP=${PUNCHIN_DRIVER_SETUP:-$ROOT/stubs/DPFP/Installer/bin/Debug/Installer.exe}
 export PUNCHIN_RUN=$RUN
 export MONO_IOMAP=all
 export MONO_EVENTLOG_TYPE=local:$RUN/eventlog
 export PUNCHIN_SAMPLES=$RUN/samples
+export PUNCHIN_DOWNLOAD_URL=http://127.0.0.1:$PUNCHIN_ACCOUNT_PORT/downloads/
+export MONO_REGISTRY_PATH=$RUN/registry
 
 # Waits until something listens on 127.0.0.1:$1 (at most 60 s).
 wait_port() {
@@ -33,9 +37,20 @@ services_start() {
     [ "$(id -u)" = 0 ] && as="runuser -u postgres --"
     $as "$PG_BIN/initdb" -D "$RUN/pg" -A trust -U postgres >/dev/null
     $as "$PG_BIN/pg_ctl" -D "$RUN/pg" -o "-p $PUNCHIN_PG_PORT -k $RUN -c listen_addresses=127.0.0.1" -l "$RUN/pg.log" -w start >/dev/null
+    "$PG_BIN/createdb" -h 127.0.0.1 -p $PUNCHIN_PG_PORT -U postgres punchin
+    if [ -f "$ROOT/002_Valrovio/src/PunchIn/Database/schema.sql" ]; then
+        "$PG_BIN/psql" -q -h 127.0.0.1 -p $PUNCHIN_PG_PORT -U postgres -d punchin -v ON_ERROR_STOP=1 \
+            -f "$ROOT/002_Valrovio/src/PunchIn/Database/schema.sql" >"$RUN/schema.log" 2>&1 || cat "$RUN/schema.log" >&2
+    fi
+    mono "$ROOT/stubs/SqlServer/bin/Debug/SqlServer.exe" $PUNCHIN_SQL_PORT "Host=127.0.0.1;Port=$PUNCHIN_PG_PORT;Username=postgres" >"$RUN/sqlserver.log" 2>&1 &
+    echo $! > "$RUN/sqlserver.pid"
+    wait_port $PUNCHIN_SQL_PORT
     /usr/bin/python3 -m aiosmtpd -n -l 127.0.0.1:$PUNCHIN_SMTP_PORT -c aiosmtpd.handlers.Mailbox "$RUN/mail" >"$RUN/smtp.log" 2>&1 &
     echo $! > "$RUN/smtp.pid"
     wait_port $PUNCHIN_SMTP_PORT
+    mono "$ROOT/stubs/AccountServer/bin/Debug/AccountServer.exe" $PUNCHIN_ACCOUNT_PORT "$ROOT/stubs/AccountServer/accounts.txt" "$PUNCHIN_DRIVER_SETUP" >"$RUN/accountserver.log" 2>&1 &
+    echo $! > "$RUN/accountserver.pid"
+    wait_port $PUNCHIN_ACCOUNT_PORT
 }
 
 services_stop() {

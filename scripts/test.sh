@@ -4,6 +4,8 @@
 set -uo pipefail
 . "$(dirname "$0")/services.sh"
 cd "$ROOT"
+dotnet build stubs/AccountServer/AccountServer.csproj -c Debug -nologo -v q >"$RUN.accountserver.log" 2>&1 || { grep -E " error " "$RUN.accountserver.log" | sort -u; echo "0 passed, 1 failed"; exit 1; }
+dotnet build stubs/SqlServer/SqlServer.csproj -c Debug -nologo -v q >"$RUN.sqlserver.log" 2>&1 || { grep -E " error " "$RUN.sqlserver.log" | sort -u; echo "0 passed, 1 failed"; exit 1; }
 dotnet build tests/Tests.csproj -c Debug -nologo -v q >"$RUN.build.log" 2>&1 || { cat "$RUN.build.log" | grep -E "error|Error" | sort -u | head -50; echo "0 passed, 1 failed"; exit 1; }
 services_start
 trap services_stop EXIT

@@ -6,7 +6,6 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Valrovio.Framework.Platform;
-using DevExpress.XtraReports.UI;
 
 namespace PunchIn
 {

@@ -16,12 +16,12 @@ using System.Data.SqlClient;
 using System.Diagnostics;
 
 using PunchIn.Globals;
-using Valrovio.Framework.Helper.DateTimeHelper;
+using TimeZoneHelper = Valrovio.Framework.Helper.DateTimeHelper.TimeZoneHelper;
 using PunchIn.Models;
 using Valrovio.Biometric;
 using Newtonsoft.Json;
 using Valrovio.Framework.Configuration;
-using Valrovio.Framework.Database;
+using Valrovio.Database;
 
 namespace PunchIn
 {
@@ -56,7 +56,7 @@ namespace PunchIn
         private void frmEmployee_Load(object sender, EventArgs e)
         {
             // Setup fields for checking for free licenses
-            var dbSettings = new Valrovio.Framework.Configuration.DBAppSettings(Globals.Gl.ConnectionString);
+            var dbSettings = new Valrovio.Configuration.DBAppSettings(Globals.Gl.ConnectionString);
             string freeLicense = JsonConvert.SerializeObject(new TimeFlowLicense(1 ));
             var licensesString = dbSettings.GetSetting("datalicenses", null);
             // Check if the current application has free licenses usable
@@ -1012,7 +1012,7 @@ namespace PunchIn
         protected int GetTableRecordCount()
         {
             // Retrieves the count of hidden = false records
-            return System.Convert.ToInt32(DatabaseLookup.DCount("employee", "employee_hidden = 0", Gl.ConnectionString));
+            return System.Convert.ToInt32(Lookup.DCount("employee", "employee_hidden = 0", Gl.ConnectionString));
         }
 
         /// <summary>

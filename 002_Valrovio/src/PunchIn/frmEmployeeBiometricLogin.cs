@@ -6,7 +6,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 
-using Valrovio.Exceptions;
+using Valrovio.VisualFramework.Components;
 using Valrovio.Diagnostics;
 using Valrovio.VisualFramework;
 using Valrovio.VisualFramework.Components;
@@ -114,7 +114,7 @@ namespace PunchIn
             {
                 if (_verification == null)
                 {
-                    _verification = new DigitalPersonaVerification<int>(Valrovio.Biometric.Priority.LowLatency);
+                    _verification = new DigitalPersonaVerification<int>(Valrovio.Biometric.Priority.High);
                     _verification.OnFingerPrintVerificationSucceeded += new OnFingerPrintVerificationSucceededEventHandler(_verification_OnFingerPrintVerificationSucceeded);
                     _verification.OnFingerPrintVerificationFailed += new OnFingerPrintVerificationFailedEventHandler(_verification_OnFingerPrintVerificationFailed);
                     _verification.OnFingerPrintTouch += new OnFingerPrintTouchEventHandler(_verification_OnFingerPrintTouch);

@@ -11,8 +11,6 @@ using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
-using DevExpress.Data.Filtering;
-using DevExpress.Data.Linq.Helpers;
 using DevExpress.LookAndFeel;
 using DevExpress.Skins;
 using DevExpress.XtraBars;
@@ -25,7 +23,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraLayout;
 using DevExpress.XtraTab;
 using Valrovio.Biometric;
-using Valrovio.Framework.Configuration;
+using Valrovio.Configuration;
 using Valrovio.Framework.Diagnostics;
 using Valrovio.Framework.Platform;
 using Valrovio.Registration;
@@ -245,7 +243,7 @@ namespace PunchIn
                                                         " and GetUtcDate()" +
                             " <= Dateadd(minute, -timesheet_utcoffsetout * 60, timesheet_timesheetout))" +
                                                         " and timesheet_employee_id = " + employeeid.ToString(),
-                                                        PunchIn.Globals.Gl.ConnectionString);
+                                                        PunchIn.Globals.Gl.ConnectionString, null);
             }
             catch (Exception ex)
             {

@@ -65,8 +65,10 @@ namespace Biometric.Globals
         {
             Gl.me = new Gl();
 
-            Gl.me.Value["APP.X64DOWNLOADPATHDP"] = "http://www.vendor.example/downloads/x64/setup.msi";
-            Gl.me.Value["APP.X86DOWNLOADPATHDP"] = "http://www.vendor.example/downloads/x86/setup.msi";
+            string strDownloadUrl = System.Environment.GetEnvironmentVariable("PUNCHIN_DOWNLOAD_URL")
+                ?? System.Configuration.ConfigurationManager.AppSettings["APP.DOWNLOADURL"] ?? "http://127.0.0.1:58080/downloads/";
+            Gl.me.Value["APP.X64DOWNLOADPATHDP"] = strDownloadUrl + "x64/setup.msi";
+            Gl.me.Value["APP.X86DOWNLOADPATHDP"] = strDownloadUrl + "x86/setup.msi";
             Gl.me.Value["REGISTRATION.BUYURL"] = "http://www.vendor.example/purchase_biometric_device";
         }
 

@@ -13,7 +13,7 @@ namespace Valrovio.Database
 		{
 			if(InstanceName != null && InstanceName != "")
 				InstanceName = "\\" + InstanceName;
-            return "SERVER=" + ServerName + InstanceName + ";Network Library=DBMSSOCN;" + "DATABASE=" + Database + ";User ID=" + User + ";Pwd=" + Password;
+            return "SERVER=tcp:" + ServerName + InstanceName + ";" + "DATABASE=" + Database + ";User ID=" + User + ";Pwd=" + Password;
 		}
 
 		public static bool VerifyDBConnection(string ConnectionString) {

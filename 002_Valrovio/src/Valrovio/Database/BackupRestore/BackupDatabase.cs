@@ -16,7 +16,9 @@ namespace Valrovio.Database.BackupRestore
 			try
 			{
 				Conn.Open();
-				SqlCommand cmd = new SqlCommand();
+				SqlCommand cmd = new SqlCommand("BACKUP DATABASE @database TO DISK = @file");
+				cmd.Parameters.AddWithValue("@database", DatabaseToBackup);
+				cmd.Parameters.AddWithValue("@file", BackupFileName);
 				cmd.CommandType = CommandType.Text;
 				cmd.Connection = Conn;
 				SqlDataReader rdr = cmd.ExecuteReader();

@@ -16,7 +16,9 @@ namespace Valrovio.Database.BackupRestore
 			try
 			{
 				Conn.Open();
-				SqlCommand cmd = new SqlCommand();
+				SqlCommand cmd = new SqlCommand("RESTORE DATABASE @database FROM DISK = @file WITH REPLACE");
+				cmd.Parameters.AddWithValue("@database", RestoredDatabaseName);
+				cmd.Parameters.AddWithValue("@file", BackupFileName);
 				cmd.CommandType = CommandType.Text;
 				cmd.Connection = Conn;
 				SqlDataReader rdr = cmd.ExecuteReader();

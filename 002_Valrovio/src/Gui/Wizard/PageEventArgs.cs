@@ -1,0 +1,11 @@
+using System;
+
+namespace Gui.Wizard
+{
+    /// <summary>
+    /// Arguments of a wizard page event.
+    /// </summary>
+    public class PageEventArgs : EventArgs
+    {
+    }
+}
