@@ -46,7 +46,12 @@ namespace PunchIn.Tests
                 catch (InvalidOperationException) { return new Form[0]; }
             }
 
-            public T Get<T>(Func<frmMain, T> f) { return (T)Main.Invoke(new Func<T>(() => f(Main))); }
+            public T Get<T>(Func<frmMain, T> f)
+            {
+                IAsyncResult result = Main.BeginInvoke(new Func<T>(() => f(Main)));
+                Assert.True(result.AsyncWaitHandle.WaitOne(30000), "the program does not answer");
+                return (T)Main.EndInvoke(result);
+            }
 
             /// <summary>Runs action on the program's thread without waiting: it may open a modal dialog.</summary>
             public void Do(Action<frmMain> action) { Main.BeginInvoke(new MethodInvoker(() => action(Main))); }
@@ -327,7 +332,7 @@ namespace PunchIn.Tests
         public void FingerprintModePunchesTheEmployeeOfTheFingerInAndOut()
         {
             using (Process setup = Process.Start("mono", Environment.GetEnvironmentVariable("PUNCHIN_DRIVER_SETUP")))
-                setup.WaitForExit();
+                setup.WaitForExit(30000);
             byte[] template = null;
             using (DigitalPersonaEnrollment enrollment = new DigitalPersonaEnrollment(Valrovio.Biometric.Priority.Normal))
             {

@@ -56,7 +56,7 @@ namespace PunchIn
 
         /// <summary>
         /// Loads the templates of the employees with biometric enabled and, when the reader's
-        /// driver is installed, switches to fingerprint mode. Runs after each data refresh.
+        /// driver is installed, starts the reader in fingerprint mode. Runs after each data refresh.
         /// </summary>
         private void InitializeBiometricDevices()
         {
@@ -89,7 +89,8 @@ namespace PunchIn
                     return;
                 }
 
-                if (_verification == null)
+                bool bFirstInitialization = _verification == null;
+                if (bFirstInitialization)
                 {
                     _verification = new DigitalPersonaVerification<int>(Priority.High);
                     _verification.OnFingerPrintVerificationSucceeded += new OnFingerPrintVerificationSucceededEventHandler(_verification_OnFingerPrintVerificationSucceeded);
@@ -102,7 +103,9 @@ namespace PunchIn
                 }
                 _verification.SetTemplates(_templates);
                 labelControlStatus.Text = _verification.IsVerificationDeviceConnected ? s_statementforstatuslabelwhenready : s_statementwhenscannerisnotpluggedin;
-                EnableBiometricInterface(true);
+
+                // the first start of the reader opens fingerprint mode; a later refresh keeps the mode chosen
+                EnableBiometricInterface(bFirstInitialization || IsInBiometricMode);
             }
             catch (DllNotFoundException)
             {

@@ -290,10 +290,8 @@ namespace PunchIn
             this.repositoryItemTextEdit1,
             this.repositoryItemProgressBar1});
             this.ribbon.SelectedPage = this.ribbonEmployee;
-            this.ribbon.Size = new System.Drawing.Size(660, 143);
+            this.ribbon.Size = new System.Drawing.Size(960, 143);
             this.ribbon.StatusBar = this.ribbonStatusBar;
-            this.ribbon.Toolbar.ItemLinks.Add(this.barConnect);
-            this.ribbon.Toolbar.ItemLinks.Add(this.barExit);
             this.ribbon.SelectedPageChanged += new System.EventHandler(this.ribbon_SelectedPageChanged);
             this.ribbon.TabIndexChanged += new System.EventHandler(this.ribbon_TabIndexChanged);
             this.ribbon.Click += new System.EventHandler(this.ribbon_Click);
@@ -638,7 +636,6 @@ namespace PunchIn
             this.ribbonPageGroup2.ItemLinks.Add(this.barConnect);
             this.ribbonPageGroup2.ItemLinks.Add(this.barReconnect);
             this.ribbonPageGroup2.Name = "ribbonPageGroup2";
-            this.ribbonPageGroup2.ShowCaptionButton = false;
             this.ribbonPageGroup2.Text = "Punch Clock";
             // 
             // ribbonOffdays
@@ -648,7 +645,6 @@ namespace PunchIn
             this.ribbonOffdays.ItemLinks.Add(this.barRequestHoliday);
             this.ribbonOffdays.ItemLinks.Add(this.barViewOffDaysStatus);
             this.ribbonOffdays.Name = "ribbonOffdays";
-            this.ribbonOffdays.ShowCaptionButton = false;
             this.ribbonOffdays.Text = "Requests";
             // 
             // ribbonPageGroup3
@@ -656,14 +652,12 @@ namespace PunchIn
             this.ribbonPageGroup3.ItemLinks.Add(this.barViewMyHours);
             this.ribbonPageGroup3.ItemLinks.Add(this.barChangeEmployeePassword);
             this.ribbonPageGroup3.Name = "ribbonPageGroup3";
-            this.ribbonPageGroup3.ShowCaptionButton = false;
             this.ribbonPageGroup3.Text = "My Account";
             // 
             // ribbonExit
             // 
             this.ribbonExit.ItemLinks.Add(this.barExit);
             this.ribbonExit.Name = "ribbonExit";
-            this.ribbonExit.ShowCaptionButton = false;
             this.ribbonExit.Text = "Exit";
             // 
             // ribbonAdministrator
@@ -686,7 +680,6 @@ namespace PunchIn
             this.ribbonForms.ItemLinks.Add(this.barPendingRequests);
             this.ribbonForms.ItemLinks.Add(this.barListReport);
             this.ribbonForms.Name = "ribbonForms";
-            this.ribbonForms.ShowCaptionButton = false;
             this.ribbonForms.Text = "Forms";
             // 
             // ribbonTools
@@ -697,7 +690,6 @@ namespace PunchIn
             this.ribbonTools.ItemLinks.Add(this.barFingerprint);
             this.ribbonTools.ItemLinks.Add(this.barChangeAdminPassword);
             this.ribbonTools.Name = "ribbonTools";
-            this.ribbonTools.ShowCaptionButton = false;
             this.ribbonTools.Text = "Tools";
             // 
             // ribbonFile
@@ -706,14 +698,12 @@ namespace PunchIn
             this.ribbonFile.ItemLinks.Add(this.barBackupDB);
             this.ribbonFile.ItemLinks.Add(this.barRestoreDB);
             this.ribbonFile.Name = "ribbonFile";
-            this.ribbonFile.ShowCaptionButton = false;
             this.ribbonFile.Text = "File";
             // 
             // ribbonPageGroup4
             // 
             this.ribbonPageGroup4.ItemLinks.Add(this.barRegistrationWizard);
             this.ribbonPageGroup4.Name = "ribbonPageGroup4";
-            this.ribbonPageGroup4.ShowCaptionButton = false;
             this.ribbonPageGroup4.Text = "Registration";
             // 
             // ribbonLogout
@@ -721,7 +711,6 @@ namespace PunchIn
             this.ribbonLogout.ItemLinks.Add(this.barLogin);
             this.ribbonLogout.ItemLinks.Add(this.barLogout);
             this.ribbonLogout.Name = "ribbonLogout";
-            this.ribbonLogout.ShowCaptionButton = false;
             this.ribbonLogout.Text = "Login";
             // 
             // ribbonView
@@ -736,7 +725,6 @@ namespace PunchIn
             this.ribbonPageGroup1.ItemLinks.Add(this.rgbiSkins);
             this.ribbonPageGroup1.ItemLinks.Add(this.iPaintStyle);
             this.ribbonPageGroup1.Name = "ribbonPageGroup1";
-            this.ribbonPageGroup1.ShowCaptionButton = false;
             this.ribbonPageGroup1.Text = "Skins";
             // 
             // ribbonRegister
@@ -752,7 +740,6 @@ namespace PunchIn
             this.ribbonRegistration.ItemLinks.Add(this.barPurchaseKey);
             this.ribbonRegistration.ItemLinks.Add(this.barPurchaseSubscription);
             this.ribbonRegistration.Name = "ribbonRegistration";
-            this.ribbonRegistration.ShowCaptionButton = false;
             this.ribbonRegistration.Text = "Registration Key";
             // 
             // ribbonHelp
@@ -768,7 +755,6 @@ namespace PunchIn
             this.ribbonPageGroupHelp.ItemLinks.Add(this.barSearch);
             this.ribbonPageGroupHelp.ItemLinks.Add(this.barAbout);
             this.ribbonPageGroupHelp.Name = "ribbonPageGroupHelp";
-            this.ribbonPageGroupHelp.ShowCaptionButton = false;
             this.ribbonPageGroupHelp.Text = "Help";
             // 
             // ribbonStatusBar
@@ -776,10 +762,10 @@ namespace PunchIn
             this.ribbonStatusBar.ItemLinks.Add(this.barStatusPanel);
             this.ribbonStatusBar.ItemLinks.Add(this.barPunchStatus);
             this.ribbonStatusBar.ItemLinks.Add(this.barProgressBar);
-            this.ribbonStatusBar.Location = new System.Drawing.Point(0, 455);
+            this.ribbonStatusBar.Location = new System.Drawing.Point(0, 575);
             this.ribbonStatusBar.Name = "ribbonStatusBar";
             this.ribbonStatusBar.Ribbon = this.ribbon;
-            this.ribbonStatusBar.Size = new System.Drawing.Size(660, 25);
+            this.ribbonStatusBar.Size = new System.Drawing.Size(960, 25);
             // 
             // clientPanel
             // 
@@ -788,7 +774,7 @@ namespace PunchIn
             this.clientPanel.Dock = System.Windows.Forms.DockStyle.Fill;
             this.clientPanel.Location = new System.Drawing.Point(0, 143);
             this.clientPanel.Name = "clientPanel";
-            this.clientPanel.Size = new System.Drawing.Size(660, 312);
+            this.clientPanel.Size = new System.Drawing.Size(960, 432);
             this.clientPanel.TabIndex = 0;
             // 
             // xtraTabControlMain
@@ -798,7 +784,7 @@ namespace PunchIn
             this.xtraTabControlMain.Name = "xtraTabControlMain";
             this.xtraTabControlMain.SelectedTabPage = this.xtraTabPageKeyboardMode;
             this.xtraTabControlMain.ShowTabHeader = DevExpress.Utils.DefaultBoolean.False;
-            this.xtraTabControlMain.Size = new System.Drawing.Size(660, 312);
+            this.xtraTabControlMain.Size = new System.Drawing.Size(960, 432);
             this.xtraTabControlMain.TabIndex = 0;
             this.xtraTabControlMain.TabPages.AddRange(new DevExpress.XtraTab.XtraTabPage[] {
             this.xtraTabPageKeyboardMode,
@@ -808,7 +794,7 @@ namespace PunchIn
             // 
             this.xtraTabPageKeyboardMode.Controls.Add(this.layoutControl1);
             this.xtraTabPageKeyboardMode.Name = "xtraTabPageKeyboardMode";
-            this.xtraTabPageKeyboardMode.Size = new System.Drawing.Size(654, 306);
+            this.xtraTabPageKeyboardMode.Size = new System.Drawing.Size(954, 426);
             this.xtraTabPageKeyboardMode.Text = "Keyboard Mode";
             // 
             // layoutControl1
@@ -825,7 +811,7 @@ namespace PunchIn
             this.layoutControl1.Location = new System.Drawing.Point(0, 0);
             this.layoutControl1.Name = "layoutControl1";
             this.layoutControl1.Root = this.layoutControlGroup1;
-            this.layoutControl1.Size = new System.Drawing.Size(654, 306);
+            this.layoutControl1.Size = new System.Drawing.Size(954, 426);
             this.layoutControl1.TabIndex = 0;
             // 
             // labelClock
@@ -956,7 +942,6 @@ namespace PunchIn
             // 
             // layoutControlGroup1
             // 
-            this.layoutControlGroup1.CustomizationFormText = "layoutControlGroup1";
             this.layoutControlGroup1.EnableIndentsWithoutBorders = DevExpress.Utils.DefaultBoolean.True;
             this.layoutControlGroup1.GroupBordersVisible = false;
             this.layoutControlGroup1.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] {
@@ -978,83 +963,67 @@ namespace PunchIn
             this.layoutControlGroup1.Location = new System.Drawing.Point(0, 0);
             this.layoutControlGroup1.Name = "layoutControlGroup1";
             this.layoutControlGroup1.Size = new System.Drawing.Size(640, 270);
-            this.layoutControlGroup1.Text = "layoutControlGroup1";
             this.layoutControlGroup1.TextVisible = false;
             // 
             // layoutControlItem1
             // 
             this.layoutControlItem1.Control = this.labelClock;
-            this.layoutControlItem1.CustomizationFormText = "layoutControlItem1";
             this.layoutControlItem1.Location = new System.Drawing.Point(0, 10);
             this.layoutControlItem1.Name = "layoutControlItem1";
             this.layoutControlItem1.Size = new System.Drawing.Size(640, 50);
-            this.layoutControlItem1.Text = "layoutControlItem1";
             this.layoutControlItem1.TextVisible = false;
             // 
             // layoutControlItem2
             // 
             this.layoutControlItem2.Control = this.labelControl1;
-            this.layoutControlItem2.CustomizationFormText = "layoutControlItem2";
             this.layoutControlItem2.Location = new System.Drawing.Point(130, 70);
             this.layoutControlItem2.Name = "layoutControlItem2";
             this.layoutControlItem2.Size = new System.Drawing.Size(110, 30);
-            this.layoutControlItem2.Text = "layoutControlItem2";
             this.layoutControlItem2.TextVisible = false;
             // 
             // layoutControlItem3
             // 
             this.layoutControlItem3.Control = this.gridLookUpEditUsername;
-            this.layoutControlItem3.CustomizationFormText = "layoutControlItem3";
             this.layoutControlItem3.Location = new System.Drawing.Point(240, 70);
             this.layoutControlItem3.Name = "layoutControlItem3";
             this.layoutControlItem3.Size = new System.Drawing.Size(270, 30);
-            this.layoutControlItem3.Text = "layoutControlItem3";
             this.layoutControlItem3.TextVisible = false;
             // 
             // layoutControlItem4
             // 
             this.layoutControlItem4.Control = this.labelControl2;
-            this.layoutControlItem4.CustomizationFormText = "layoutControlItem4";
             this.layoutControlItem4.Location = new System.Drawing.Point(130, 100);
             this.layoutControlItem4.Name = "layoutControlItem4";
             this.layoutControlItem4.Size = new System.Drawing.Size(110, 30);
-            this.layoutControlItem4.Text = "layoutControlItem4";
             this.layoutControlItem4.TextVisible = false;
             // 
             // layoutControlItem5
             // 
             this.layoutControlItem5.Control = this.txtPassword;
-            this.layoutControlItem5.CustomizationFormText = "layoutControlItem5";
             this.layoutControlItem5.Location = new System.Drawing.Point(240, 100);
             this.layoutControlItem5.Name = "layoutControlItem5";
             this.layoutControlItem5.Size = new System.Drawing.Size(270, 30);
-            this.layoutControlItem5.Text = "layoutControlItem5";
             this.layoutControlItem5.TextVisible = false;
             // 
             // layoutControlItem6
             // 
             this.layoutControlItem6.Control = this.btnPunchIn;
-            this.layoutControlItem6.CustomizationFormText = "layoutControlItem6";
             this.layoutControlItem6.Location = new System.Drawing.Point(240, 140);
             this.layoutControlItem6.Name = "layoutControlItem6";
             this.layoutControlItem6.Size = new System.Drawing.Size(130, 40);
-            this.layoutControlItem6.Text = "layoutControlItem6";
             this.layoutControlItem6.TextVisible = false;
             // 
             // layoutControlItem7
             // 
             this.layoutControlItem7.Control = this.btnPunchOut;
-            this.layoutControlItem7.CustomizationFormText = "layoutControlItem7";
             this.layoutControlItem7.Location = new System.Drawing.Point(380, 140);
             this.layoutControlItem7.Name = "layoutControlItem7";
             this.layoutControlItem7.Size = new System.Drawing.Size(130, 40);
-            this.layoutControlItem7.Text = "layoutControlItem7";
             this.layoutControlItem7.TextVisible = false;
             // 
             // layoutControlItem8
             // 
             this.layoutControlItem8.Control = this.memoExEdit1;
-            this.layoutControlItem8.CustomizationFormText = "layoutControlItem8";
             this.layoutControlItem8.Location = new System.Drawing.Point(130, 200);
             this.layoutControlItem8.Name = "layoutControlItem8";
             this.layoutControlItem8.Size = new System.Drawing.Size(380, 30);
@@ -1063,72 +1032,58 @@ namespace PunchIn
             // 
             // emptySpaceItem1
             // 
-            this.emptySpaceItem1.CustomizationFormText = "emptySpaceItem1";
             this.emptySpaceItem1.Location = new System.Drawing.Point(0, 0);
             this.emptySpaceItem1.Name = "emptySpaceItem1";
             this.emptySpaceItem1.Size = new System.Drawing.Size(640, 10);
-            this.emptySpaceItem1.Text = "emptySpaceItem1";
             this.emptySpaceItem1.TextVisible = false;
             // 
             // emptySpaceItem2
             // 
-            this.emptySpaceItem2.CustomizationFormText = "emptySpaceItem2";
             this.emptySpaceItem2.Location = new System.Drawing.Point(0, 60);
             this.emptySpaceItem2.Name = "emptySpaceItem2";
             this.emptySpaceItem2.Size = new System.Drawing.Size(640, 10);
-            this.emptySpaceItem2.Text = "emptySpaceItem2";
             this.emptySpaceItem2.TextVisible = false;
             // 
             // emptySpaceItem3
             // 
-            this.emptySpaceItem3.CustomizationFormText = "emptySpaceItem3";
             this.emptySpaceItem3.Location = new System.Drawing.Point(0, 70);
             this.emptySpaceItem3.Name = "emptySpaceItem3";
             this.emptySpaceItem3.Size = new System.Drawing.Size(130, 160);
-            this.emptySpaceItem3.Text = "emptySpaceItem3";
             this.emptySpaceItem3.TextVisible = false;
             // 
             // emptySpaceItem4
             // 
-            this.emptySpaceItem4.CustomizationFormText = "emptySpaceItem4";
             this.emptySpaceItem4.Location = new System.Drawing.Point(510, 70);
             this.emptySpaceItem4.Name = "emptySpaceItem4";
             this.emptySpaceItem4.Size = new System.Drawing.Size(130, 160);
-            this.emptySpaceItem4.Text = "emptySpaceItem4";
             this.emptySpaceItem4.TextVisible = false;
             // 
             // emptySpaceItem5
             // 
-            this.emptySpaceItem5.CustomizationFormText = "emptySpaceItem5";
             this.emptySpaceItem5.Location = new System.Drawing.Point(130, 130);
             this.emptySpaceItem5.Name = "emptySpaceItem5";
             this.emptySpaceItem5.Size = new System.Drawing.Size(380, 10);
-            this.emptySpaceItem5.Text = "emptySpaceItem5";
             this.emptySpaceItem5.TextVisible = false;
             // 
             // emptySpaceItem6
             // 
-            this.emptySpaceItem6.CustomizationFormText = "emptySpaceItem6";
             this.emptySpaceItem6.Location = new System.Drawing.Point(130, 180);
             this.emptySpaceItem6.Name = "emptySpaceItem6";
             this.emptySpaceItem6.Size = new System.Drawing.Size(380, 20);
-            this.emptySpaceItem6.Text = "emptySpaceItem6";
             this.emptySpaceItem6.TextVisible = false;
             // 
             // emptySpaceItem7
             // 
-            this.emptySpaceItem7.CustomizationFormText = "emptySpaceItem7";
             this.emptySpaceItem7.Location = new System.Drawing.Point(0, 230);
             this.emptySpaceItem7.Name = "emptySpaceItem7";
             this.emptySpaceItem7.Size = new System.Drawing.Size(640, 40);
-            this.emptySpaceItem7.Text = "emptySpaceItem7";
             this.emptySpaceItem7.TextVisible = false;
             // 
             // xtraTabPageFingerprintMode
             // 
             this.xtraTabPageFingerprintMode.Controls.Add(this.layoutControl2);
             this.xtraTabPageFingerprintMode.Name = "xtraTabPageFingerprintMode";
-            this.xtraTabPageFingerprintMode.Size = new System.Drawing.Size(654, 306);
+            this.xtraTabPageFingerprintMode.Size = new System.Drawing.Size(954, 426);
             this.xtraTabPageFingerprintMode.Text = "Fingerprint Mode";
             // 
             // layoutControl2
@@ -1140,7 +1095,7 @@ namespace PunchIn
             this.layoutControl2.Location = new System.Drawing.Point(0, 0);
             this.layoutControl2.Name = "layoutControl2";
             this.layoutControl2.Root = this.layoutControlGroup2;
-            this.layoutControl2.Size = new System.Drawing.Size(654, 306);
+            this.layoutControl2.Size = new System.Drawing.Size(954, 426);
             this.layoutControl2.TabIndex = 0;
             // 
             // labelClockBiometric
@@ -1176,7 +1131,6 @@ namespace PunchIn
             // 
             // layoutControlGroup2
             // 
-            this.layoutControlGroup2.CustomizationFormText = "layoutControlGroup2";
             this.layoutControlGroup2.EnableIndentsWithoutBorders = DevExpress.Utils.DefaultBoolean.True;
             this.layoutControlGroup2.GroupBordersVisible = false;
             this.layoutControlGroup2.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] {
@@ -1194,109 +1148,86 @@ namespace PunchIn
             this.layoutControlGroup2.Location = new System.Drawing.Point(0, 0);
             this.layoutControlGroup2.Name = "layoutControlGroup2";
             this.layoutControlGroup2.Size = new System.Drawing.Size(640, 270);
-            this.layoutControlGroup2.Text = "layoutControlGroup2";
             this.layoutControlGroup2.TextVisible = false;
             // 
             // layoutControlItem9
             // 
             this.layoutControlItem9.Control = this.labelClockBiometric;
-            this.layoutControlItem9.CustomizationFormText = "layoutControlItem9";
             this.layoutControlItem9.Location = new System.Drawing.Point(0, 10);
             this.layoutControlItem9.Name = "layoutControlItem9";
             this.layoutControlItem9.Size = new System.Drawing.Size(640, 40);
-            this.layoutControlItem9.Text = "layoutControlItem9";
             this.layoutControlItem9.TextVisible = false;
             // 
             // layoutControlItem11
             // 
             this.layoutControlItem11.Control = this.pictureEdit1;
-            this.layoutControlItem11.CustomizationFormText = "layoutControlItem11";
             this.layoutControlItem11.Location = new System.Drawing.Point(220, 60);
             this.layoutControlItem11.Name = "layoutControlItem11";
             this.layoutControlItem11.Size = new System.Drawing.Size(200, 180);
-            this.layoutControlItem11.Text = "layoutControlItem11";
             this.layoutControlItem11.TextVisible = false;
             // 
             // layoutControlItem12
             // 
             this.layoutControlItem12.Control = this.labelControlStatus;
-            this.layoutControlItem12.CustomizationFormText = "layoutControlItem12";
             this.layoutControlItem12.Location = new System.Drawing.Point(120, 240);
             this.layoutControlItem12.Name = "layoutControlItem12";
             this.layoutControlItem12.Size = new System.Drawing.Size(400, 24);
-            this.layoutControlItem12.Text = "layoutControlItem12";
             this.layoutControlItem12.TextVisible = false;
             // 
             // emptySpaceItem9
             // 
-            this.emptySpaceItem9.CustomizationFormText = "emptySpaceItem9";
             this.emptySpaceItem9.Location = new System.Drawing.Point(0, 0);
             this.emptySpaceItem9.Name = "emptySpaceItem9";
             this.emptySpaceItem9.Size = new System.Drawing.Size(640, 10);
-            this.emptySpaceItem9.Text = "emptySpaceItem9";
             this.emptySpaceItem9.TextVisible = false;
             // 
             // emptySpaceItem10
             // 
-            this.emptySpaceItem10.CustomizationFormText = "emptySpaceItem10";
             this.emptySpaceItem10.Location = new System.Drawing.Point(0, 50);
             this.emptySpaceItem10.Name = "emptySpaceItem10";
             this.emptySpaceItem10.Size = new System.Drawing.Size(640, 10);
-            this.emptySpaceItem10.Text = "emptySpaceItem10";
             this.emptySpaceItem10.TextVisible = false;
             // 
             // emptySpaceItem11
             // 
-            this.emptySpaceItem11.CustomizationFormText = "emptySpaceItem11";
             this.emptySpaceItem11.Location = new System.Drawing.Point(0, 60);
             this.emptySpaceItem11.Name = "emptySpaceItem11";
             this.emptySpaceItem11.Size = new System.Drawing.Size(220, 180);
-            this.emptySpaceItem11.Text = "emptySpaceItem11";
             this.emptySpaceItem11.TextVisible = false;
             // 
             // emptySpaceItem12
             // 
-            this.emptySpaceItem12.CustomizationFormText = "emptySpaceItem12";
             this.emptySpaceItem12.Location = new System.Drawing.Point(420, 60);
             this.emptySpaceItem12.Name = "emptySpaceItem12";
             this.emptySpaceItem12.Size = new System.Drawing.Size(220, 180);
-            this.emptySpaceItem12.Text = "emptySpaceItem12";
             this.emptySpaceItem12.TextVisible = false;
             // 
             // emptySpaceItem13
             // 
-            this.emptySpaceItem13.CustomizationFormText = "emptySpaceItem13";
             this.emptySpaceItem13.Location = new System.Drawing.Point(0, 240);
             this.emptySpaceItem13.Name = "emptySpaceItem13";
             this.emptySpaceItem13.Size = new System.Drawing.Size(120, 24);
-            this.emptySpaceItem13.Text = "emptySpaceItem13";
             this.emptySpaceItem13.TextVisible = false;
             // 
             // emptySpaceItem15
             // 
-            this.emptySpaceItem15.CustomizationFormText = "emptySpaceItem15";
             this.emptySpaceItem15.Location = new System.Drawing.Point(520, 240);
             this.emptySpaceItem15.Name = "emptySpaceItem15";
             this.emptySpaceItem15.Size = new System.Drawing.Size(120, 24);
-            this.emptySpaceItem15.Text = "emptySpaceItem15";
             this.emptySpaceItem15.TextVisible = false;
             // 
             // emptySpaceItem16
             // 
-            this.emptySpaceItem16.CustomizationFormText = "emptySpaceItem16";
             this.emptySpaceItem16.Location = new System.Drawing.Point(0, 264);
             this.emptySpaceItem16.Name = "emptySpaceItem16";
             this.emptySpaceItem16.Size = new System.Drawing.Size(640, 6);
-            this.emptySpaceItem16.Text = "emptySpaceItem16";
             this.emptySpaceItem16.TextVisible = false;
             // 
             // emptySpaceItem17
             // 
-            this.emptySpaceItem17.CustomizationFormText = "emptySpaceItem17";
             this.emptySpaceItem17.Location = new System.Drawing.Point(0, 270);
             this.emptySpaceItem17.Name = "emptySpaceItem17";
             this.emptySpaceItem17.Size = new System.Drawing.Size(640, 0);
-            this.emptySpaceItem17.Text = "emptySpaceItem17";
             this.emptySpaceItem17.TextVisible = false;
             // 
             // timerClock
@@ -1417,12 +1348,12 @@ namespace PunchIn
             this.AllowFormGlass = DevExpress.Utils.DefaultBoolean.False;
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(660, 480);
+            this.ClientSize = new System.Drawing.Size(960, 600);
             this.Controls.Add(this.clientPanel);
             this.Controls.Add(this.ribbonStatusBar);
             this.Controls.Add(this.ribbon);
             this.helpProvider1.SetShowHelp(this, true);
-            this.MinimumSize = new System.Drawing.Size(600, 460);
+            this.MinimumSize = new System.Drawing.Size(800, 520);
             this.Name = "frmMain";
             this.Ribbon = this.ribbon;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;

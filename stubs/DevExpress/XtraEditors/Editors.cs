@@ -482,7 +482,9 @@ namespace DevExpress.XtraEditors
         protected override void ShowEditValue(object value)
         {
             if (m_Spin == null) return;
-            decimal d = IsNull(value) ? 0m : Convert.ToDecimal(value);
+            decimal d = 0m;
+            // text that is no number (typed by the user) stays as typed, for validation to refuse
+            if (!IsNull(value) && !decimal.TryParse(Convert.ToString(value), out d)) { m_Spin.Text = Convert.ToString(value); return; }
             m_Spin.Value = Math.Max(m_Spin.Minimum, Math.Min(m_Spin.Maximum, d));
         }
     }
