@@ -94,7 +94,7 @@ namespace PunchIn.Tests
             Assert.True(Edit("employee_employeelastname", last));
             Assert.True(Edit("employee_employeeusername", first.ToLower()));
             Assert.True(Edit("employee_employeeregularwage", 12.5m));
-            Assert.True(Edit("employee_timezone", Zone));
+            Assert.Equal(TimeZone.CurrentTimeZone.StandardName, Value("employee_timezone"));
             if (type != null)
                 Assert.True(Edit("employee_employeetype_id", type));
         }
@@ -171,7 +171,6 @@ namespace PunchIn.Tests
             Assert.Empty(Answering(() => Click("barAddEmployee")));
             Assert.True(Edit("employee_employeelastname", "Archer"));
             Assert.True(Edit("employee_employeeusername", "ann"));
-            Assert.True(Edit("employee_timezone", Zone));
 
             // a record without a first name is refused as it is saved
             Assert.Equal(new[] { "Error: Some fields are either missing or invalid." }, Answering(() => Click("barButtonSave")));

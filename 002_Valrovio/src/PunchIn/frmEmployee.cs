@@ -1608,6 +1608,7 @@ namespace PunchIn
             this.vGridControl1.TabIndex = 0;
             this.vGridControl1.TreeButtonStyle = DevExpress.XtraVerticalGrid.TreeButtonStyle.ExplorerBar;
             this.vGridControl1.FocusedRowChanged += new DevExpress.XtraVerticalGrid.Events.FocusedRowChangedEventHandler(this.vGridControl1_FocusedRowChanged);
+            this.vGridControl1.InitNewRecord += new DevExpress.XtraVerticalGrid.Events.RecordIndexEventHandler(this.vGridControl1_InitNewRecord);
             this.vGridControl1.FocusedRecordChanged += new DevExpress.XtraVerticalGrid.Events.IndexChangedEventHandler(this.vGridControl1_FocusedRecordChanged);
             this.vGridControl1.CustomDrawRowValueCell += new DevExpress.XtraVerticalGrid.Events.CustomDrawRowValueCellEventHandler(this.vGridControl1_CustomDrawRowValueCell);
             this.vGridControl1.ShownEditor += new System.EventHandler(this.vGridControl1_ShownEditor);
