@@ -34,10 +34,17 @@ namespace PunchIn.Tests
                 // the runner is the entry assembly: this process holds the program's single-instance claim
                 File.WriteAllText(Path.Combine(Path.GetTempPath(), Assembly.GetEntryAssembly().GetName().Name + "." + Environment.UserName + ".pid"), Process.GetCurrentProcess().Id.ToString());
                 MethodInfo main = typeof(frmMain).Assembly.GetType("PunchIn.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
+                Form[] before = OpenForms();
                 m_Thread = new Thread(() => main.Invoke(null, null));
                 m_Thread.SetApartmentState(ApartmentState.STA);
                 m_Thread.Start();
-                Assert.True(WaitFor(() => (Main = OpenForms().OfType<frmMain>().FirstOrDefault()) != null && Main.IsHandleCreated));
+                Assert.True(WaitFor(() => (Main = OpenForms().OfType<frmMain>().FirstOrDefault(f => !before.Contains(f))) != null && Main.IsHandleCreated));
+            }
+
+            /// <summary>What the program shows: its status and its open windows.</summary>
+            public string Shows()
+            {
+                return Get(m => Field<BarStaticItem>("barStatusPanel").Caption + " | " + string.Join(" | ", OpenForms().Select(f => f.Name + ":" + f.Text)));
             }
 
             static Form[] OpenForms()
@@ -152,9 +159,17 @@ namespace PunchIn.Tests
         {
             Configure("checkHideWizard", "true");
             RunningProgram p = new RunningProgram();
-            p.Login();
-            Assert.True(p.Until(m => p.Field<TextEdit>("txtPassword").Enabled && !p.Field<System.ComponentModel.BackgroundWorker>("backgroundRefreshData").IsBusy));
-            return p;
+            try
+            {
+                p.Login();
+                Assert.True(p.Until(m => p.Field<TextEdit>("txtPassword").Enabled && !p.Field<System.ComponentModel.BackgroundWorker>("backgroundRefreshData").IsBusy), p.Shows());
+                return p;
+            }
+            catch
+            {
+                p.Dispose();
+                throw;
+            }
         }
 
         [Fact]

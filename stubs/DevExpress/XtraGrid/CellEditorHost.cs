@@ -24,6 +24,11 @@ namespace DevExpress.XtraGrid
         internal CellEditorHost(DataGridView grid, Func<object, string> post) { m_Grid = grid; m_Post = post; }
 
         internal BaseEdit Editor { get { return m_Edit; } }
+
+        /// <summary>True while the editor is being shown or removed: the grid may move its current cell then (Mono does).</summary>
+        internal bool Switching { get; private set; }
+        /// <summary>Raised after the editor was shown or removed, for the owner to put its current cell back.</summary>
+        internal event EventHandler Switched;
         internal int Row { get; private set; }
         internal int Column { get; private set; }
 
@@ -34,12 +39,18 @@ namespace DevExpress.XtraGrid
             ed.InitEditValue(value);
             Row = row; Column = column;
             m_Edit = ed;
-            m_Grid.Controls.Add(ed);
-            Place();
-            foreach (Control c in ed.Controls) c.KeyDown += Editor_KeyDown;
-            ed.Leave += Editor_Leave;
-            ed.Validating += Editor_Validating;
-            ed.Focus();
+            Switching = true;
+            try
+            {
+                m_Grid.Controls.Add(ed);
+                Place();
+                foreach (Control c in ed.Controls) c.KeyDown += Editor_KeyDown;
+                ed.Leave += Editor_Leave;
+                ed.Validating += Editor_Validating;
+                ed.Focus();
+            }
+            finally { Switching = false; }
+            if (Switched != null) Switched(this, EventArgs.Empty);
         }
 
         /// <summary>Moves the editor over its cell again (after the rows were rebuilt).</summary>
@@ -92,7 +103,7 @@ namespace DevExpress.XtraGrid
         {
             if (m_Edit == null) return;
             BaseEdit ed = m_Edit;
-            m_Hiding = true;
+            m_Hiding = Switching = true;
             try
             {
                 bool focused = ed.ContainsFocus;
@@ -102,7 +113,8 @@ namespace DevExpress.XtraGrid
                 ed.Dispose();
                 if (focused) m_Grid.Focus();
             }
-            finally { m_Hiding = false; }
+            finally { m_Hiding = Switching = false; }
+            if (Switched != null) Switched(this, EventArgs.Empty);
         }
 
         #region Values

@@ -84,6 +84,7 @@ namespace DevExpress.XtraGrid.Views.Base
             m_Columns = new GridColumnCollection(this);
             m_SortInfo = new GridColumnSortInfoCollection(this);
             m_Editor = new CellEditorHost(m_Grid, PostEditorValue);
+            m_Editor.Switched += delegate { SyncGrid(); };
             DataGridView g = m_Grid;
             g.Dock = DockStyle.Fill;
             g.AllowUserToAddRows = g.AllowUserToDeleteRows = g.AllowUserToResizeRows = false;
@@ -371,7 +372,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 DataGridViewCell cell = row.Cells[i];
                 GridColumn col = (GridColumn)m_Grid.Columns[i].Tag;
                 string error;
-                cell.ErrorText = focused && m_ColumnErrors.TryGetValue(col, out error) ? error : info != null ? info[col.FieldName] ?? "" : "";
+                cell.ErrorText = focused && m_ColumnErrors.TryGetValue(col, out error) ? error : info != null && Prop(col.FieldName) != null ? info[col.FieldName] ?? "" : "";
                 if (r.Item == null) { cell.Value = i == 0 ? (r.IsGroup ? r.Text + GroupSummaryText(r.Count) : NewItemText) : null; continue; }
                 object v = GetValue(r.Item, col.FieldName);
                 cell.Value = m_Grid.Columns[i] is DataGridViewCheckBoxColumn ? (object)CellEditorHost.IsChecked(col.ColumnEdit, v)
@@ -563,8 +564,11 @@ namespace DevExpress.XtraGrid.Views.Base
             try
             {
                 if (r < 0 || r >= m_Grid.RowCount) { if (m_Grid.CurrentCell != null) m_Grid.CurrentCell = null; }
-                else if (m_Grid.CurrentCell == null || m_Grid.CurrentCell.RowIndex != r)
-                    m_Grid.CurrentCell = m_Grid[m_Grid.CurrentCell != null ? m_Grid.CurrentCell.ColumnIndex : 0, r];
+                else
+                {
+                    int c = m_Editor.Editor != null ? m_Editor.Column : m_Grid.CurrentCell != null ? m_Grid.CurrentCell.ColumnIndex : 0;
+                    if (m_Grid.CurrentCell == null || m_Grid.CurrentCell.RowIndex != r || m_Grid.CurrentCell.ColumnIndex != c) m_Grid.CurrentCell = m_Grid[c, r];
+                }
             }
             catch (InvalidOperationException) { }
             finally { m_Busy--; }
@@ -732,7 +736,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
         private void Grid_CurrentCellChanged(object sender, EventArgs e)
         {
-            if (m_Busy > 0 || m_Grid.CurrentCell == null) return;
+            if (m_Busy > 0 || m_Editor.Switching || m_Grid.CurrentCell == null) return;
             if (!m_Painted) { if (m_Grid.IsHandleCreated) m_Grid.BeginInvoke((MethodInvoker)SyncGrid); return; }
             RowInfo r = m_Grid.Rows[m_Grid.CurrentCell.RowIndex].Tag as RowInfo;
             if (r != null && r.Handle != m_FocusedHandle) FocusRow(r.Handle, true);

@@ -59,6 +59,7 @@ namespace DevExpress.XtraVerticalGrid
         {
             m_Rows = new VGridRows(this);
             m_Editor = new CellEditorHost(m_Grid, PostEditorValue);
+            m_Editor.Switched += delegate { SelectRow(m_FocusedRow); };
             DataGridView g = m_Grid;
             g.Dock = DockStyle.Fill;
             g.AllowUserToAddRows = g.AllowUserToDeleteRows = g.AllowUserToResizeRows = false;
@@ -425,7 +426,7 @@ namespace DevExpress.XtraVerticalGrid
 
         private void Grid_CurrentCellChanged(object sender, EventArgs e)
         {
-            if (m_Busy > 0 || m_Grid.CurrentCell == null || m_Grid.CurrentCell.RowIndex >= m_Shown.Count) return;
+            if (m_Busy > 0 || m_Editor.Switching || m_Grid.CurrentCell == null || m_Grid.CurrentCell.RowIndex >= m_Shown.Count) return;
             BaseRow r = m_Shown[m_Grid.CurrentCell.RowIndex];
             if (r == m_FocusedRow) return;
             if (!m_Painted) { if (IsHandleCreated) BeginInvoke((MethodInvoker)delegate { SelectRow(m_FocusedRow); }); return; }
