@@ -359,6 +359,34 @@ namespace PunchIn.Tests
             }
         }
 
+        [Fact]
+        public void AdminPasswordChangesOnlyWithTheRightOldPassword()
+        {
+            new DBAppSettings(TestEnv.ConnectionString).SaveSetting("adminpassword", "secret");
+            PunchIn.Globals.Gl.ConnectionString = TestEnv.ConnectionString;
+            string refused = null;
+
+            using (frmAdminPassword form = new frmAdminPassword(m_config))
+            {
+                Answer(f => f == form && f.Visible, f => {
+                    Find<TextBox>(f, "txtOldPassword").Text = "wrong";
+                    Find<TextBox>(f, "txtNewPassword").Text = "n1";
+                    Find<TextBox>(f, "txtConfirmPassword").Text = "n1";
+                    Answer(box => box is DevExpress.XtraEditors.XtraMessageBoxForm, box => {
+                        refused = ((DevExpress.XtraEditors.XtraMessageBoxForm)box).Message;
+                        box.DialogResult = DialogResult.OK;
+                    });
+                    Click(f, "btnOK");
+                    Assert.Equal("secret", new DBAppSettings(TestEnv.ConnectionString).GetSetting("adminpassword", null));
+                    Find<TextBox>(f, "txtOldPassword").Text = "secret";
+                    Click(f, "btnOK");
+                });
+                Assert.Equal(DialogResult.OK, form.ShowDialog());
+            }
+            Assert.Equal("The old password is incorrect.  Please type in the correct password.", refused);
+            Assert.Equal("n1", new DBAppSettings(TestEnv.ConnectionString).GetSetting("adminpassword", null));
+        }
+
         #endregion
     }
 }
