@@ -7,7 +7,8 @@ using DevExpress.XtraEditors;
 namespace PunchIn
 {
     /// <summary>
-    /// The program's splash screen: at start it shows on its own thread until the main window
+    /// The program's splash screen: at start it shows on its own thread (under Mono on the calling
+    /// thread) until the main window
     /// (or a dialog the program opens first) is visible; opened from the menu it is the About box.
     /// </summary>
     public partial class frmSplash : XtraForm
@@ -37,19 +38,32 @@ namespace PunchIn
             if (ms_oThread != null && ms_oThread.IsAlive)
                 return;
 
+            // Mono's drawing library can't draw text from two threads at once, and Mono raises
+            // Application.Idle on every thread: there the splash shares the calling thread.
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                CreateSplash(bWaitForClick).Show();
+                return;
+            }
+
             ms_oThread = new Thread(() =>
             {
-                ms_frmSplash = new frmSplash();
-                ms_frmSplash.ShowInTaskbar = false;
-                ms_frmSplash.simpleButtonOK.Visible = bWaitForClick;
-                ms_frmSplash.labelControlStatus.Text = bWaitForClick ? "" : "Loading...";
-                ms_frmSplash.timerClose.Enabled = !bWaitForClick;
-                Application.Run(ms_frmSplash);
+                Application.Run(CreateSplash(bWaitForClick));
                 ms_frmSplash = null;
             });
             ms_oThread.IsBackground = true;
             ms_oThread.SetApartmentState(ApartmentState.STA);
             ms_oThread.Start();
+        }
+
+        private static frmSplash CreateSplash(bool bWaitForClick)
+        {
+            ms_frmSplash = new frmSplash();
+            ms_frmSplash.ShowInTaskbar = false;
+            ms_frmSplash.simpleButtonOK.Visible = bWaitForClick;
+            ms_frmSplash.labelControlStatus.Text = bWaitForClick ? "" : "Loading...";
+            ms_frmSplash.timerClose.Enabled = !bWaitForClick;
+            return ms_frmSplash;
         }
 
         #endregion
