@@ -35,7 +35,17 @@ namespace PunchIn.Tests
                 File.WriteAllText(Path.Combine(Path.GetTempPath(), Assembly.GetEntryAssembly().GetName().Name + "." + Environment.UserName + ".pid"), Process.GetCurrentProcess().Id.ToString());
                 MethodInfo main = typeof(frmMain).Assembly.GetType("PunchIn.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
                 Form[] before = OpenForms();
-                m_Thread = new Thread(() => main.Invoke(null, null));
+                m_Thread = new Thread(() =>
+                {
+                    // Mono keeps one WinForms synchronization context for the process, on the thread
+                    // that made the first control: the program's thread takes it, as in a process of its own.
+                    FieldInfo context = typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static);
+                    Control control = new Control(), previous = (Control)context.GetValue(null);
+                    control.CreateControl();
+                    context.SetValue(null, control);
+                    try { main.Invoke(null, null); }
+                    finally { context.SetValue(null, previous); }
+                });
                 m_Thread.SetApartmentState(ApartmentState.STA);
                 m_Thread.Start();
                 Assert.True(WaitFor(() => (Main = OpenForms().OfType<frmMain>().FirstOrDefault(f => !before.Contains(f))) != null && Main.IsHandleCreated));
@@ -120,6 +130,15 @@ namespace PunchIn.Tests
                     Do(m => Field<ToolStripMenuItem>("toolStripMenuExit").PerformClick());
                 Assert.True(Exited);
             }
+        }
+
+        static MainFormTests()
+        {
+            // The splash screen is left out: Mono's drawing library is not safe for two threads
+            // drawing text at once, and the splash thread would draw while the main window starts.
+            Thread splash = new Thread(() => Thread.Sleep(Timeout.Infinite)) { IsBackground = true };
+            splash.Start();
+            typeof(frmSplash).GetField("ms_oThread", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, splash);
         }
 
         public MainFormTests()
@@ -322,11 +341,11 @@ namespace PunchIn.Tests
             return process;
         }
 
-        /// <summary>A sample of a finger, placed on the stand-in reader as an image file in its folder.</summary>
-        static void Touch(int finger, int sample)
+        /// <summary>A sample of a finger (an image file), made before the program runs.</summary>
+        static string Finger(int finger, int sample)
         {
             Random ridges = new Random(finger), noise = new Random(finger * 100 + sample);
-            string samples = Environment.GetEnvironmentVariable("PUNCHIN_SAMPLES"), tmp = Path.GetTempFileName();
+            string tmp = Path.GetTempFileName();
             using (Bitmap bmp = new Bitmap(96, 96))
             {
                 using (Graphics g = Graphics.FromImage(bmp))
@@ -339,8 +358,15 @@ namespace PunchIn.Tests
                     bmp.SetPixel(noise.Next(96), noise.Next(96), Color.Gray);
                 bmp.Save(tmp, ImageFormat.Png);
             }
+            return tmp;
+        }
+
+        /// <summary>Places the finger on the stand-in reader: the sample appears in its folder.</summary>
+        static void Touch(string sample)
+        {
+            string samples = Environment.GetEnvironmentVariable("PUNCHIN_SAMPLES");
             Directory.CreateDirectory(samples);
-            File.Move(tmp, Path.Combine(samples, "main" + finger + "-" + sample + "-" + Guid.NewGuid().ToString("N") + ".png"));
+            File.Move(sample, Path.Combine(samples, "main-" + Guid.NewGuid().ToString("N") + ".png"));
         }
 
         [Fact]
@@ -354,9 +380,10 @@ namespace PunchIn.Tests
                 enrollment.OnFingerPrintEnrollmentSucceeded += (s, e) => template = enrollment.LastSuccessfulTemplate;
                 enrollment.StartCapture();
                 for (int i = 0; i < 4; i++)
-                    Touch(5, i);
+                    Touch(Finger(5, i));
                 Assert.True(WaitFor(() => template != null));
             }
+            string[] touches = { Finger(5, 7), Finger(5, 8), Finger(6, 0) };
             int ann = AddEmployee("ann", "a1");
             TestEnv.Execute("UPDATE employee SET employee_biometricenabled = 1, employee_biometrictemplate = '" + Convert.ToBase64String(template) + "' WHERE employee_employee_id = " + ann);
             Configure("biometricinterface", "true");
@@ -364,12 +391,12 @@ namespace PunchIn.Tests
             using (RunningProgram p = Start())
             {
                 Assert.True(p.Until(m => p.Field<DevExpress.XtraTab.XtraTabControl>("xtraTabControlMain").SelectedTabPage.Name == "xtraTabPageFingerprintMode"));
-                Touch(5, 7);
+                Touch(touches[0]);
                 Assert.True(WaitFor(() => Count("timesheet_employee_id = " + ann + " AND timesheet_timesheetout IS NULL") == 1));
                 Assert.True(p.Until(m => p.Field<LabelControl>("labelControlStatus").Text.StartsWith("ann Smith punched in")));
-                Touch(5, 8);
+                Touch(touches[1]);
                 Assert.True(WaitFor(() => Count("timesheet_employee_id = " + ann + " AND timesheet_timesheetout IS NOT NULL") == 1));
-                Touch(6, 0);
+                Touch(touches[2]);
                 Assert.True(p.Until(m => p.Field<LabelControl>("labelControlStatus").Text == "Fingerprint not recognized. Please try again."));
             }
             Assert.Equal(1, Count("1 = 1"));
