@@ -10,7 +10,7 @@ dotnet build tests/Tests.csproj -c Debug -nologo -v q >"$RUN.build.log" 2>&1 || 
 services_start
 trap services_stop EXIT
 RUNNER=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
-xvfb-run -a -s "-screen 0 1280x1024x24" mono "$RUNNER" tests/bin/Debug/Tests.dll -noshadow -xml "$RUN/results.xml" "$@"
+xvfb-run -a -s "-screen 0 1280x1024x24" mono --debug "$RUNNER" tests/bin/Debug/Tests.dll -noshadow -xml "$RUN/results.xml" "$@"
 rc=$?
 python3 - "$RUN/results.xml" <<'PY'
 import sys, xml.etree.ElementTree as ET

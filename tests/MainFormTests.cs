@@ -35,12 +35,15 @@ namespace PunchIn.Tests
                 File.WriteAllText(Path.Combine(Path.GetTempPath(), Assembly.GetEntryAssembly().GetName().Name + "." + Environment.UserName + ".pid"), Process.GetCurrentProcess().Id.ToString());
                 MethodInfo main = typeof(frmMain).Assembly.GetType("PunchIn.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
                 Form[] before = OpenForms();
+                // Mono keeps one WinForms synchronization context for the process, on the thread that
+                // touches it first (here the test's): the program's thread takes it while it runs, as in
+                // a process of its own.
+                FieldInfo context = typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static);
+                WindowsFormsSynchronizationContext.AutoInstall = true;
+                Control previous = (Control)context.GetValue(null);
                 m_Thread = new Thread(() =>
                 {
-                    // Mono keeps one WinForms synchronization context for the process, on the thread
-                    // that made the first control: the program's thread takes it, as in a process of its own.
-                    FieldInfo context = typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static);
-                    Control control = new Control(), previous = (Control)context.GetValue(null);
+                    Control control = new Control();
                     control.CreateControl();
                     context.SetValue(null, control);
                     try { main.Invoke(null, null); }
@@ -75,26 +78,37 @@ namespace PunchIn.Tests
 
             public T Field<T>(string name) { return (T)typeof(frmMain).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Main); }
 
-            public bool Until(Func<frmMain, bool> condition) { return WaitFor(() => Get(condition)); }
+            public bool Until(Func<frmMain, bool> condition)
+            {
+                bool done = WaitFor(() => Get(condition));
+                if (!done)
+                    Console.WriteLine("The program shows: " + Shows());
+                return done;
+            }
 
-            /// <summary>Waits for the dialog named name (or a message box) and acts on it on the program's thread.</summary>
+            /// <summary>Waits for the program's dialog named name (or a message box) and acts on it on the program's thread.</summary>
             public void Answer(string name, Action<Form> action)
             {
                 Form form = null;
-                Assert.True(WaitFor(() => (form = Get(m => OpenForms().FirstOrDefault(f => f.Visible && (name == null ? f is XtraMessageBoxForm : f.Name == name)))) != null), name);
+                Assert.True(WaitFor(() => (form = Get(m => OpenForms().FirstOrDefault(f => f.Visible && !f.InvokeRequired && (name == null ? f is XtraMessageBoxForm : f.Name == name)))) != null), name);
                 Get(m => { action(form); return 0; });
             }
 
-            /// <summary>Answers the next message box with OK and returns its caption and text.</summary>
+            /// <summary>
+            /// Answers the next message box with OK and returns its caption and text once the box is
+            /// closed: until then the code that showed it has not gone on.
+            /// </summary>
             public string Message()
             {
                 string text = null;
+                XtraMessageBoxForm box = null;
                 Answer(null, f =>
                 {
-                    XtraMessageBoxForm box = (XtraMessageBoxForm)f;
+                    box = (XtraMessageBoxForm)f;
                     text = box.Text + ": " + box.Message;
                     box.DialogResult = DialogResult.OK;
                 });
+                Assert.True(Until(m => !box.Visible), text);
                 return text;
             }
 
@@ -128,17 +142,14 @@ namespace PunchIn.Tests
             {
                 if (m_Thread.IsAlive)
                     Do(m => Field<ToolStripMenuItem>("toolStripMenuExit").PerformClick());
-                Assert.True(Exited);
+                if (!Exited)
+                {
+                    // a dialog left open: end the program's thread so that it draws no more
+                    Do(m => Application.ExitThread());
+                    m_Thread.Join(10000);
+                    Assert.True(false, "the program did not exit from its tray menu");
+                }
             }
-        }
-
-        static MainFormTests()
-        {
-            // The splash screen is left out: Mono's drawing library is not safe for two threads
-            // drawing text at once, and the splash thread would draw while the main window starts.
-            Thread splash = new Thread(() => Thread.Sleep(Timeout.Infinite)) { IsBackground = true };
-            splash.Start();
-            typeof(frmSplash).GetField("ms_oThread", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, splash);
         }
 
         public MainFormTests()
@@ -278,8 +289,12 @@ namespace PunchIn.Tests
                         ((Button)f.Controls.Find("btnOK", true)[0]).PerformClick();
                     });
                     if (password == "guess")
+                    {
                         Assert.Contains("Invalid password", p.Message());
-                    Assert.Equal(password == "boss", p.Until(m => p.Field<BarItem>("barTimesheet").Enabled));
+                        Assert.False(p.Enabled("barTimesheet"));
+                    }
+                    else
+                        Assert.True(p.Until(m => p.Field<BarItem>("barTimesheet").Enabled));
                 }
                 p.Click("barLogout");
                 Assert.True(p.Until(m => !p.Field<BarItem>("barTimesheet").Enabled));

@@ -449,7 +449,7 @@ namespace SqlServer
             {
                 int pid = int.Parse(m.Groups[1].Value);
                 if (pid == m_pg.ProcessID) throw new Exception("Cannot use KILL to kill your own process.");
-                if (!(bool)Scalar("SELECT pg_terminate_backend(@pid)", new NpgsqlParameter("pid", pid)))
+                if (!(bool)Scalar("SELECT pg_terminate_backend(@pid, 5000)", new NpgsqlParameter("pid", pid)))
                     throw new Exception("Process ID " + pid + " is not an active process ID.");
                 Done(done, DoneMore, CmdOther, 0);
                 return;
@@ -484,7 +484,7 @@ namespace SqlServer
                 string db = Name(m.Groups[1].Value, lits, prms), option = m.Groups[2].Value.ToUpperInvariant();
                 if (option == "OFFLINE" || option == "ONLINE") Program.SetOffline(db, option == "OFFLINE");
                 if (option == "SINGLE_USER" || option == "RESTRICTED_USER" || option == "OFFLINE")
-                    Scalar("SELECT count(pg_terminate_backend(pid)) FROM pg_stat_activity WHERE datname = @db AND pid <> pg_backend_pid()",
+                    Scalar("SELECT count(pg_terminate_backend(pid, 5000)) FROM pg_stat_activity WHERE datname = @db AND pid <> pg_backend_pid()",
                         new NpgsqlParameter("db", Program.PgDatabase(db)));
                 Done(done, DoneMore, CmdOther, 0);
                 return;
