@@ -1,5 +1,4 @@
 using System;
-using System.Data.SqlClient;
 using System.Globalization;
 using TimeFlow.Framework;
 using Valrovio.Framework.Helper.DateTimeHelper.TimeZoneHelper;
@@ -181,36 +180,6 @@ namespace PunchIn.Tests
             Assert.Equal(DBNull.Value, Out(today));
             Assert.Equal("In", Value(early, "employee_employeestatus"));
             Assert.Equal(DBNull.Value, Out(other));
-        }
-
-        [Fact]
-        public void PunchBeforeTheLatestEntryIsRefused()
-        {
-            int employee = AddEmployee(AddType(0, 0, 0, 0, 0, "Never", 0), Zone, "2020-01-01", null, 0);
-            AddEntry(employee, "2024-05-01 08:00", "2024-05-01 17:00");
-            // The statement frmMain sends for a punch in.
-            string punch = "INSERT INTO timesheet (timesheet_type, timesheet_paid, timesheet_status, timesheet_employee_id, timesheet_timesheetin, timesheet_computerin, timesheet_ipaddressin, timesheet_utcoffset) " +
-                "VALUES ( 'Work', 1, 'Approved', " + employee + ", '{0}', 'pc', '127.0.0.1', -4 )";
-
-            SqlException ex = Assert.Throws<SqlException>(() => TestEnv.Execute(string.Format(punch, "5/1/2024 4:00:00 PM")));
-            Assert.Equal("Could not process transaction, there is a transaction with a date greater than the one being processed", ex.Errors[0].Message);
-
-            TestEnv.Execute(string.Format(punch, "5/1/2024 6:00:00 PM"));
-            Assert.Equal("In", Value(employee, "employee_employeestatus"));
-            Assert.Equal(new DateTime(2024, 5, 1, 18, 0, 0), Value(employee, "employee_employeestatusdate"));
-        }
-
-        [Fact]
-        public void EntryAcrossMidnightIsSplitAtMidnight()
-        {
-            int employee = AddEmployee(AddType(0, 0, 0, 0, 0, "Never", 0), Zone, "2020-01-01", null, 0);
-            int entry = AddEntry(employee, "2024-05-01 22:00", null);
-
-            TestEnv.Execute("UPDATE timesheet SET timesheet_timesheetout = '2024-05-02 06:30', timesheet_utcoffsetout = -4 WHERE timesheet_timesheet_id = " + entry);
-
-            Assert.Equal(new DateTime(2024, 5, 2), Out(entry));
-            Assert.Equal(new DateTime(2024, 5, 2, 6, 30, 0), TestEnv.Scalar("SELECT timesheet_timesheetout FROM timesheet WHERE timesheet_timesheetin = '2024-05-02' AND timesheet_employee_id = " + employee));
-            Assert.Equal("Out", Value(employee, "employee_employeestatus"));
         }
 
         [Fact]

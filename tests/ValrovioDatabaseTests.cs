@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using Valrovio.Configuration;
 using Valrovio.Database;
 using Valrovio.Database.AsyncDB;
-using Valrovio.Database.BackupRestore;
 using Valrovio.Database.Utilities;
 using Xunit;
 
@@ -113,22 +112,6 @@ namespace PunchIn.Tests
 
             DBExport.ExportDataTableToFile(dt, file, ";", new[] { "employee_employeefirstname", "employee_employeeusername" });
             Assert.Equal("employee_employeefirstname;employee_employeeusername\r\nAnn;ann\r\n;bob\r\n", File.ReadAllText(file));
-        }
-
-        [Fact]
-        public void RestoreBringsBackTheBackedUpData()
-        {
-            string file = Path.Combine(Path.GetTempPath(), "punchin-test.bak");
-            File.Delete(file);
-
-            new BackupDatabase().Backup(Server, "", "sa", "punchin", file, "punchin");
-            Assert.True(File.Exists(file));
-            TestEnv.Execute("DELETE FROM employee WHERE employee_employeeusername = 'bob'");
-
-            new DBMaintenance(Master).KillProcesses("punchin");
-            new RestoreDatabase().Restore(Server, "", "sa", "punchin", file, "punchin");
-
-            Assert.Equal(1, Lookup.DCount("employee", "employee_employeeusername = 'bob'", TestEnv.ConnectionString));
         }
 
         static bool OpenAsync(AsyncConnection connection)

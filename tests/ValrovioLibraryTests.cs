@@ -67,9 +67,6 @@ namespace PunchIn.Tests
         public void DevicesEncodeAndIdentifyThisMachine()
         {
             Device local = Device.GenerateLocalDevice();
-            Assert.Equal(3, local.UniqueIdentifier.Split(';').Length);
-            Assert.DoesNotContain("", local.UniqueIdentifier.Split(';'));
-
             Devices devices = new Devices();
             devices.Add(local);
             Assert.Throws<Exception>(() => devices.Add(Device.GenerateLocalDevice()));

@@ -9,7 +9,6 @@ namespace DevExpress.Utils
     public enum DefaultBoolean { True, False, Default }
     public enum FormatType { None, Numeric, DateTime, Custom }
     public enum HorzAlignment { Default, Near, Center, Far }
-    public enum VertAlignment { Default, Top, Center, Bottom }
     public enum WordWrap { Default, Wrap, NoWrap }
 
     public class KeyShortcut
@@ -22,7 +21,6 @@ namespace DevExpress.Utils
     public class TextOptions
     {
         public HorzAlignment HAlignment { get; set; }
-        public VertAlignment VAlignment { get; set; }
         public WordWrap WordWrap { get; set; }
     }
 

@@ -261,9 +261,6 @@ namespace DevExpress.XtraBars
             view.Available = Visibility == BarItemVisibility.Always || Visibility == BarItemVisibility.OnlyInRuntime;
             view.ToolTipText = Hint;
         }
-
-        /// <summary>The editor of the first shown view, if any.</summary>
-        internal BaseEdit FirstEditor { get { foreach (ToolStripItem v in Views) { BaseEdit ed = EditorOf(v); if (ed != null) return ed; } return null; } }
     }
 
     /// <summary>A drop-down menu of its ItemLinks; Popup is raised as it opens.</summary>

@@ -103,14 +103,6 @@ namespace DevExpress.XtraEditors
         /// <summary>Re-reads the repository item's settings.</summary>
         protected virtual void ApplyProperties() { }
 
-        public bool DoValidate()
-        {
-            CancelEventArgs e = new CancelEventArgs();
-            OnValidating(e);
-            if (!e.Cancel) OnValidated(EventArgs.Empty);
-            return !e.Cancel;
-        }
-
         public virtual void SelectAll() { }
 
         protected static bool IsNull(object value) { return value == null || value == DBNull.Value; }

@@ -20,7 +20,6 @@ namespace DevExpress.XtraEditors.Mask
     {
         public string EditMask { get; set; } = "";
         public MaskType MaskType { get; set; }
-        public bool UseMaskAsDisplayFormat { get; set; }
     }
 }
 
@@ -207,7 +206,6 @@ namespace DevExpress.XtraEditors.Repository
         private readonly LookUpColumnInfoCollection m_Columns = new LookUpColumnInfoCollection();
         public LookUpColumnInfoCollection Columns { get { return m_Columns; } }
         public int DropDownRows { get; set; } = 7;
-        public bool ShowHeader { get; set; } = true;
         public override BaseEdit CreateEditor() { return Bind(new LookUpEdit()); }
     }
 

@@ -85,12 +85,6 @@ namespace DevExpress.XtraGrid.Columns
             return null;
         }
 
-        public GridColumn ColumnByName(string name)
-        {
-            foreach (GridColumn c in this) if (c.Name == name) return c;
-            return null;
-        }
-
         protected override void InsertItem(int index, GridColumn item)
         {
             item.m_View = m_View;

@@ -90,7 +90,6 @@ namespace DevExpress.XtraGrid
         public const int InvalidRowHandle = int.MinValue;
         /// <summary>The handle of the row being added.</summary>
         public const int NewItemRowHandle = int.MinValue + 1;
-        public const int AutoFilterRowHandle = int.MinValue + 2;
 
         private readonly ViewCollection m_Views = new ViewCollection();
         private readonly GridLevelTree m_LevelTree;

@@ -35,7 +35,6 @@ namespace DevExpress.XtraLayout
     {
         public string Name { get; set; }
         public string Text { get; set; } = "";
-        public string CustomizationFormText { get; set; }
         public Point Location { get; set; }
         public Size Size { get; set; }
         public Size TextSize { get; set; }
@@ -44,11 +43,7 @@ namespace DevExpress.XtraLayout
         public Locations TextLocation { get; set; }
         public AppearanceObject AppearanceItemCaption { get; } = new AppearanceObject();
         public DevExpress.XtraLayout.Utils.Padding Padding { get; set; }
-        public DevExpress.XtraLayout.Utils.Padding Spacing { get; set; }
-        public Size MinSize { get; set; }
-        public Size MaxSize { get; set; }
         public SizeConstraintsType SizeConstraintsType { get; set; }
-        public bool AllowHotTrack { get; set; } = true;
         public LayoutVisibility Visibility { get; set; }
         public LayoutControlGroup Parent { get; internal set; }
         public void BeginInit() { }
@@ -60,7 +55,6 @@ namespace DevExpress.XtraLayout
     public class LayoutControlItem : BaseLayoutItem
     {
         public Control Control { get; set; }
-        public ContentAlignment ControlAlignment { get; set; }
     }
 
     public class EmptySpaceItem : BaseLayoutItem

@@ -14,7 +14,6 @@ namespace DevExpress.XtraTab
         public XtraTabPage() { }
         public XtraTabPage(string text) : base(text) { }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public bool PageVisible { get { return base.Visible; } set { base.Visible = value; } }
         public Image Image { get; set; }
     }
 
@@ -51,7 +50,6 @@ namespace DevExpress.XtraTab
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
         public XtraTabPage SelectedTabPage { get { return (XtraTabPage)SelectedTab; } set { SelectedTab = value; } }
-        public int SelectedTabPageIndex { get { return SelectedIndex; } set { SelectedIndex = value; } }
 
         public DefaultBoolean ShowTabHeader
         {

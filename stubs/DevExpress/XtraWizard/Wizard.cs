@@ -43,7 +43,6 @@ namespace DevExpress.XtraWizard
 
     public class CompletionWizardPage : BaseWizardPage
     {
-        public string FinishText { get; set; } = "";
     }
 
     public class WizardPageCollection : Collection<BaseWizardPage>
