@@ -184,10 +184,11 @@ namespace PunchIn.Tests
                 form.Controls.AddRange(new Control[] { panel, other });
 
                 DBControlPersistence persistence = new DBControlPersistence(form, TestEnv.ConnectionString);
-                foreach (string name in new[] { "txtServer", "cboSkin", "numPort", "optSql" })
+                persistence.addPersistControl("txtServer", "server");
+                foreach (string name in new[] { "cboSkin", "numPort", "optSql" })
                     persistence.addPersistControl(name);
                 persistence.saveConfiguration();
-                Assert.Equal("server1", new DBAppSettings(TestEnv.ConnectionString).GetSetting("txtServer", null));
+                Assert.Equal("server1", new DBAppSettings(TestEnv.ConnectionString).GetSetting("server", null));
                 Assert.Null(new DBAppSettings(TestEnv.ConnectionString).GetSetting("txtOther", null));
 
                 text.Text = "changed";

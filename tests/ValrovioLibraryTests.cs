@@ -120,6 +120,7 @@ namespace PunchIn.Tests
             {
                 XMLControlPersistence persistence = Persist(form, folder);
                 persistence.saveConfiguration();
+                Assert.Equal("saved", new XMLAppSettings(folder, "controls.config").GetSetting("name", null));
             }
             using (Form form = NewForm("", "One", 1, false))
             {
@@ -136,7 +137,8 @@ namespace PunchIn.Tests
         static XMLControlPersistence Persist(Form form, string folder)
         {
             XMLControlPersistence persistence = new XMLControlPersistence(form, folder, "controls.config");
-            foreach (string name in new[] { "txtName", "cboMode", "numCount", "optYes" })
+            persistence.addPersistControl("txtName", "name");
+            foreach (string name in new[] { "cboMode", "numCount", "optYes" })
                 persistence.addPersistControl(name);
             return persistence;
         }

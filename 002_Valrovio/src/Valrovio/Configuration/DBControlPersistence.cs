@@ -19,7 +19,7 @@ namespace Valrovio.Configuration
 				string strControlType = curControl.GetType().ToString();
 				
 				// Get control value from configurations
-				string strControlValue = m_appsettings.GetSetting(strControlName, null);
+				string strControlValue = m_appsettings.GetSetting((string) m_hashPersistControls[strControlName] ?? strControlName, null);
 
 				switch (strControlType) 
 				{
@@ -88,7 +88,7 @@ namespace Valrovio.Configuration
 							continue;
 
 						strControlValue = curControl.Text;
-						m_appsettings.SaveSetting(strControlName, strControlValue);
+						m_appsettings.SaveSetting((string) m_hashPersistControls[strControlName], strControlValue);
 
 						break;
 					
@@ -97,7 +97,7 @@ namespace Valrovio.Configuration
 							continue;
 
 						strControlValue = curControl.Text;
-						m_appsettings.SaveSetting(strControlName, strControlValue);
+						m_appsettings.SaveSetting((string) m_hashPersistControls[strControlName], strControlValue);
 
 						break;
 
@@ -106,7 +106,7 @@ namespace Valrovio.Configuration
 							continue;
 
 						strControlValue = ((NumericUpDown) curControl).Value.ToString();
-						m_appsettings.SaveSetting(strControlName, strControlValue);
+						m_appsettings.SaveSetting((string) m_hashPersistControls[strControlName], strControlValue);
 
 						break;
 
@@ -116,7 +116,7 @@ namespace Valrovio.Configuration
 							continue;
 
 						strControlValue = ((RadioButton) curControl).Checked.ToString();
-						m_appsettings.SaveSetting(strControlName, strControlValue);
+						m_appsettings.SaveSetting((string) m_hashPersistControls[strControlName], strControlValue);
 					
 						break;
 

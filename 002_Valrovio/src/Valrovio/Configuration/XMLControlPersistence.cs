@@ -85,7 +85,7 @@ namespace Valrovio.Configuration
 				string strControlType = curControl.GetType().ToString();
 				
 				// Get control value from configurations
-				string strControlValue = m_appsettings.GetSetting(strControlName, null);
+				string strControlValue = m_appsettings.GetSetting((string) m_hashPersistControls[strControlName] ?? strControlName, null);
 
 				switch (strControlType) 
 				{
@@ -154,7 +154,7 @@ namespace Valrovio.Configuration
 							continue;
 
 						strControlValue = curControl.Text;
-						m_appsettings.SaveSetting(strControlName, strControlValue);
+						m_appsettings.SaveSetting((string) m_hashPersistControls[strControlName], strControlValue);
 
 						break;
 					
@@ -163,7 +163,7 @@ namespace Valrovio.Configuration
 							continue;
 
 						strControlValue = curControl.Text;
-						m_appsettings.SaveSetting(strControlName, strControlValue);
+						m_appsettings.SaveSetting((string) m_hashPersistControls[strControlName], strControlValue);
 
 						break;
 
@@ -172,7 +172,7 @@ namespace Valrovio.Configuration
 							continue;
 
 						strControlValue = ((NumericUpDown) curControl).Value.ToString();
-						m_appsettings.SaveSetting(strControlName, strControlValue);
+						m_appsettings.SaveSetting((string) m_hashPersistControls[strControlName], strControlValue);
 
 						break;
 
@@ -182,7 +182,7 @@ namespace Valrovio.Configuration
 							continue;
 
 						strControlValue = ((RadioButton) curControl).Checked.ToString();
-						m_appsettings.SaveSetting(strControlName, strControlValue);
+						m_appsettings.SaveSetting((string) m_hashPersistControls[strControlName], strControlValue);
 					
 						break;
 
