@@ -109,7 +109,7 @@ namespace PunchIn.Tests
             string file = Path.Combine(Path.GetTempPath(), "punchin-export.csv");
 
             DBExport.ExportDataTableToFile(dt, file, ",", "\"");
-            Assert.Equal("employee_employeeusername,employee_employeefirstname,\r\nann,Ann,\r\nbob,,\r\n", File.ReadAllText(file));
+            Assert.Equal("employee_employeeusername,employee_employeefirstname\r\n\"ann\",\"Ann\"\r\n\"bob\",\"\"\r\n", File.ReadAllText(file));
 
             DBExport.ExportDataTableToFile(dt, file, ";", new[] { "employee_employeefirstname", "employee_employeeusername" });
             Assert.Equal("employee_employeefirstname;employee_employeeusername\r\nAnn;ann\r\n;bob\r\n", File.ReadAllText(file));

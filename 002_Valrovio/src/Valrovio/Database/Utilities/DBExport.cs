@@ -20,7 +20,8 @@ namespace Valrovio.Database.Utilities
 			foreach (DataColumn dc in DataTable.Columns)
 			{
 				sw.Write(dc.Caption);
-				sw.Write(DelimeterCharacter);
+				if(DataTable.Columns.IndexOf(dc) < DataTable.Columns.Count-1)
+					sw.Write(DelimeterCharacter);
 			}
 			sw.Write("\r\n");
 
@@ -28,8 +29,8 @@ namespace Valrovio.Database.Utilities
 			{
 				foreach(DataColumn dc in dr.Table.Columns) 
 				{
-					sw.Write(dr[dc]);
-					if(DataTable.Columns.IndexOf(dc) < DataTable.Columns.Count)
+					sw.Write(QualifierCharacter + dr[dc] + QualifierCharacter);
+					if(DataTable.Columns.IndexOf(dc) < DataTable.Columns.Count-1)
 					{
 						sw.Write(DelimeterCharacter);
 					}
