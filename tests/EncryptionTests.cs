@@ -12,6 +12,7 @@ namespace PunchIn.Tests
             DESCryptoServiceProvider des = new DESCryptoServiceProvider();
             byte[] data = DESEncryption.EncryptDataToBytes(des.Key, des.IV, "punch in 08:00");
             Assert.Equal("punch in 08:00", DESEncryption.DecryptDataFromByte(data, des.Key, des.IV));
+            Assert.Equal("punch in 08:00", DESEncryption.DecryptData(DESEncryption.EncryptData(des.Key, des.IV, "punch in 08:00"), des.Key, des.IV));
         }
 
         [Fact]
@@ -21,6 +22,7 @@ namespace PunchIn.Tests
             byte[] key = { 23, 5, 71, 3, 99, 14, 8, 42, 11, 61, 7, 2, 19, 88, 31, 4, 9, 17, 26, 33, 45, 51, 60, 77 };
             byte[] data = TripleDESEncryption.EncryptDataToBytes(key, key, "demo-account");
             Assert.Equal("demo-account", TripleDESEncryption.DecryptDataFromByte(data, key, key));
+            Assert.Equal("demo-account", TripleDESEncryption.DecryptData(TripleDESEncryption.EncryptData(key, key, "demo-account"), key, key));
         }
     }
 }

@@ -28,7 +28,7 @@ namespace Valrovio.Encryption
             decStream.Close();
             mem.Close();
 
-            return enc.GetString(mem.ToArray());
+            return Encoding.GetEncoding(28591).GetString(mem.ToArray());
         }
         
         
@@ -48,7 +48,7 @@ namespace Valrovio.Encryption
             decStream.Close();
             mem.Close();
 
-            return enc.GetString(mem.ToArray());
+            return Encoding.GetEncoding(28591).GetString(mem.ToArray());
         }
 
         // Encrypt
@@ -77,7 +77,7 @@ namespace Valrovio.Encryption
             MemoryStream mem = new MemoryStream();
 
             ASCIIEncoding enc = new ASCIIEncoding();
-            byte[] bitData = enc.GetBytes(data);
+            byte[] bitData = Encoding.GetEncoding(28591).GetBytes(data);
 
             DESCryptoServiceProvider cryptProvider = new DESCryptoServiceProvider();
             CryptoStream decStream = new CryptoStream(mem, cryptProvider.CreateDecryptor(desKey, desIV), CryptoStreamMode.Write);

@@ -31,7 +31,7 @@ namespace Valrovio.Encryption
 			encStream.Close();
 			memStream.Close();
 
-			return new ASCIIEncoding().GetString(memStream.ToArray());
+			return Encoding.GetEncoding(28591).GetString(memStream.ToArray());
 		}
 
 		/// <summary>
@@ -52,7 +52,7 @@ namespace Valrovio.Encryption
 			encStream.Close();
 			memStream.Close();
 
-			return new ASCIIEncoding().GetString(memStream.ToArray());
+			return Encoding.GetEncoding(28591).GetString(memStream.ToArray());
 		}
 
 		/// <summary>
@@ -86,7 +86,7 @@ namespace Valrovio.Encryption
 		public static string DecryptData(string data, byte[] desKey, byte[] desIV)
 		{
 			MemoryStream memStream		= new MemoryStream();
-			byte[] plainText			= new ASCIIEncoding().GetBytes(data);
+			byte[] plainText			= Encoding.GetEncoding(28591).GetBytes(data);
 			TripleDESCryptoServiceProvider provider = new TripleDESCryptoServiceProvider();
 			CryptoStream encStream		= new CryptoStream(memStream, provider.CreateDecryptor(desKey, desIV),CryptoStreamMode.Write);
 
