@@ -80,6 +80,7 @@ namespace PunchIn.Tests
         {
             DBMaintenance maintenance = new DBMaintenance(Master);
             Assert.True(maintenance.DatabaseExists("punchin"));
+            Assert.True(maintenance.DatabaseExists("master"));
             Assert.False(maintenance.DatabaseExists("nosuchdb"));
 
             using (SqlConnection held = new SqlConnection(TestEnv.ConnectionString))
@@ -88,6 +89,7 @@ namespace PunchIn.Tests
                 Assert.True(maintenance.GetConnectedProcessCount("punchin") >= 1);
                 maintenance.KillProcesses("punchin");
                 Assert.Equal(0, maintenance.GetConnectedProcessCount("punchin"));
+                Assert.Throws<SqlException>(() => new SqlCommand("SELECT 1", held).ExecuteScalar());
             }
 
             try

@@ -152,7 +152,7 @@ namespace SqlServer
             s = Regex.Replace(s, @"(?<![\w.])sysprocesses\b", "(SELECT pid AS spid, CAST(datid AS int) AS dbid, CAST(usename AS text) AS loginame, "
                 + "CAST(COALESCE(client_hostname, CAST(client_addr AS text), '') AS text) AS hostname, CAST(application_name AS text) AS program_name, "
                 + "CAST(state AS text) AS status FROM pg_stat_activity WHERE backend_type = 'client backend') AS sysprocesses", I);
-            s = Regex.Replace(s, @"(?<![\w.])sysdatabases\b", "(SELECT CAST(datname AS text) AS name, CAST(oid AS int) AS dbid FROM pg_database "
+            s = Regex.Replace(s, @"(?<![\w.])sysdatabases\b", "(SELECT CAST(CASE datname WHEN 'postgres' THEN 'master' ELSE datname END AS text) AS name, CAST(oid AS int) AS dbid FROM pg_database "
                 + "WHERE NOT datistemplate) AS sysdatabases", I);
             s = Regex.Replace(s, "(\u0001\\d+\u0001)\\s*\\+(?!=)", "$1 ||");
             s = Regex.Replace(s, "\\+\\s*(\u0001\\d+\u0001)", "|| $1");

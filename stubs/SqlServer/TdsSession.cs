@@ -372,12 +372,16 @@ namespace SqlServer
                 action();
                 return true;
             }
+            catch (NpgsqlException ex) when (Lost(ex))
+            {
+                throw new IOException("The session was killed: " + ex.Message, ex);
+            }
             catch (PostgresException pe)
             {
                 Console.Error.WriteLine("#" + m_spid + " error " + pe.SqlState + ": " + pe.MessageText + "\n    in: " + m_lastSql);
                 Error(ErrorNumber(pe.SqlState), pe.MessageText);
             }
-            catch (Exception ex)
+            catch (Exception ex) when (!(ex is IOException))
             {
                 Console.Error.WriteLine("#" + m_spid + " error: " + ex.Message + "\n    in: " + m_lastSql);
                 Error(50000, ex is NpgsqlException && ex.InnerException != null ? ex.InnerException.Message : ex.Message);
@@ -589,13 +593,6 @@ namespace SqlServer
                 {
                     textParams = true;
                 }
-                catch (NpgsqlException ex) when (attempt == 0 && !m_inTran && m_lastDone < 0 && Lost(ex))
-                {
-                    Program.Log("#" + m_spid + " reconnecting: " + ex.Message);
-                    m_pg.Dispose();
-                    m_pg = null;
-                    EnsurePg();
-                }
             }
         }
 
@@ -605,13 +602,10 @@ namespace SqlServer
             return pe == null ? ex.InnerException is IOException || ex.InnerException is SocketException : pe.SqlState.StartsWith("57P");
         }
 
-        /// <summary>Reopens the PostgreSQL connection when it was closed or broken (a restore, a KILL).</summary>
+        /// <summary>Ends the session when its PostgreSQL connection was closed or broken (a restore, a KILL), as SQL Server ends a killed session.</summary>
         void EnsurePg()
         {
-            if (m_pg != null && m_pg.State == ConnectionState.Open) return;
-            if (m_pg != null) m_pg.Dispose();
-            m_pg = Program.Open(m_database);
-            m_inTran = false;
+            if (m_pg.State != ConnectionState.Open) throw new IOException("The session was killed.");
         }
 
         void PgExec(string sql)
