@@ -79,6 +79,7 @@ namespace PunchIn.Tests
         {
             DBMaintenance maintenance = new DBMaintenance(Master);
             Assert.True(maintenance.DatabaseExists("punchin"));
+            Assert.True(maintenance.DatabaseExists("master"));
             Assert.False(maintenance.DatabaseExists("nosuchdb"));
 
             using (SqlConnection held = new SqlConnection(TestEnv.ConnectionString))
@@ -87,6 +88,7 @@ namespace PunchIn.Tests
                 Assert.True(maintenance.GetConnectedProcessCount("punchin") >= 1);
                 maintenance.KillProcesses("punchin");
                 Assert.Equal(0, maintenance.GetConnectedProcessCount("punchin"));
+                Assert.Throws<SqlException>(() => new SqlCommand("SELECT 1", held).ExecuteScalar());
             }
 
             try
@@ -108,7 +110,7 @@ namespace PunchIn.Tests
             string file = Path.Combine(Path.GetTempPath(), "punchin-export.csv");
 
             DBExport.ExportDataTableToFile(dt, file, ",", "\"");
-            Assert.Equal("employee_employeeusername,employee_employeefirstname,\r\nann,Ann,\r\nbob,,\r\n", File.ReadAllText(file));
+            Assert.Equal("employee_employeeusername,employee_employeefirstname\r\n\"ann\",\"Ann\"\r\n\"bob\",\"\"\r\n", File.ReadAllText(file));
 
             DBExport.ExportDataTableToFile(dt, file, ";", new[] { "employee_employeefirstname", "employee_employeeusername" });
             Assert.Equal("employee_employeefirstname;employee_employeeusername\r\nAnn;ann\r\n;bob\r\n", File.ReadAllText(file));
@@ -167,10 +169,11 @@ namespace PunchIn.Tests
                 form.Controls.AddRange(new Control[] { panel, other });
 
                 DBControlPersistence persistence = new DBControlPersistence(form, TestEnv.ConnectionString);
-                foreach (string name in new[] { "txtServer", "cboSkin", "numPort", "optSql" })
+                persistence.addPersistControl("txtServer", "server");
+                foreach (string name in new[] { "cboSkin", "numPort", "optSql" })
                     persistence.addPersistControl(name);
                 persistence.saveConfiguration();
-                Assert.Equal("server1", new DBAppSettings(TestEnv.ConnectionString).GetSetting("txtServer", null));
+                Assert.Equal("server1", new DBAppSettings(TestEnv.ConnectionString).GetSetting("server", null));
                 Assert.Null(new DBAppSettings(TestEnv.ConnectionString).GetSetting("txtOther", null));
 
                 text.Text = "changed";

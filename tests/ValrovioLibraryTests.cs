@@ -117,6 +117,7 @@ namespace PunchIn.Tests
             {
                 XMLControlPersistence persistence = Persist(form, folder);
                 persistence.saveConfiguration();
+                Assert.Equal("saved", new XMLAppSettings(folder, "controls.config").GetSetting("name", null));
             }
             using (Form form = NewForm("", "One", 1, false))
             {
@@ -133,7 +134,8 @@ namespace PunchIn.Tests
         static XMLControlPersistence Persist(Form form, string folder)
         {
             XMLControlPersistence persistence = new XMLControlPersistence(form, folder, "controls.config");
-            foreach (string name in new[] { "txtName", "cboMode", "numCount", "optYes" })
+            persistence.addPersistControl("txtName", "name");
+            foreach (string name in new[] { "cboMode", "numCount", "optYes" })
                 persistence.addPersistControl(name);
             return persistence;
         }
