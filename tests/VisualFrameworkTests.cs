@@ -84,7 +84,7 @@ namespace PunchIn.Tests
         {
             public ConnectionEventArgs Succeeded;
             public FailedConnectionEventArgs Failed;
-            public bool Cancelled, Finished;
+            public bool Initiated, Cancelled, Finished;
         }
 
         static Outcome Watch(ConnectionManager manager)
@@ -92,6 +92,7 @@ namespace PunchIn.Tests
             Outcome o = new Outcome();
             manager.ConnectionSucceeded += (s, e) => o.Succeeded = e;
             manager.ConnectionFailed += (s, e) => o.Failed = e;
+            manager.ConnectionBeforeInitiate += (s, e) => o.Initiated = true;
             manager.ConnectionCancelledByUser += (s, e) => o.Cancelled = true;
             manager.ConnectionFinished += (s, e) => o.Finished = true;
             return o;
@@ -161,7 +162,7 @@ namespace PunchIn.Tests
             Answer(f => f is frmAccountLogin, f => Click(f, "btnCancel"));
             manager.Connect(m_config, false);
 
-            Assert.True(o.Cancelled && o.Finished);
+            Assert.True(o.Cancelled && o.Finished && !o.Initiated);
             Assert.Null(o.Succeeded);
             Assert.Null(o.Failed);
         }

@@ -56,7 +56,7 @@ namespace Valrovio.VisualFramework.Components
 
         #region Events
 
-        /// <summary>Raised before a connection attempt; setting Cancel stops it.</summary>
+        /// <summary>Raised before a connection attempt, once the login dialog (if shown) returned OK; setting Cancel stops it.</summary>
         public event CancelEventHandler ConnectionBeforeInitiate;
 
         /// <summary>Raised when the database was opened; ConnectionString holds it.</summary>
@@ -118,18 +118,6 @@ namespace Valrovio.VisualFramework.Components
         /// </summary>
         public void Connect(IGlobalConfiguration configuration, bool alwaysShowForm, IWin32Window owner)
         {
-            CancelEventArgs ce = new CancelEventArgs();
-            if (ConnectionBeforeInitiate != null)
-                ConnectionBeforeInitiate(this, ce);
-            if (ce.Cancel)
-            {
-                if (ConnectionFinished != null)
-                    ConnectionFinished(this, EventArgs.Empty);
-                return;
-            }
-
-            IsConnected = false;
-
             bool bShowForm = alwaysShowForm || (EnableInternetLogin
                 ? string.IsNullOrEmpty(AccountName) || string.IsNullOrEmpty(AccountPassword)
                 : string.IsNullOrEmpty(Server));
@@ -142,6 +130,18 @@ namespace Valrovio.VisualFramework.Components
                     ConnectionFinished(this, EventArgs.Empty);
                 return;
             }
+
+            CancelEventArgs ce = new CancelEventArgs();
+            if (ConnectionBeforeInitiate != null)
+                ConnectionBeforeInitiate(this, ce);
+            if (ce.Cancel)
+            {
+                if (ConnectionFinished != null)
+                    ConnectionFinished(this, EventArgs.Empty);
+                return;
+            }
+
+            IsConnected = false;
 
             SynchronizationContext context = SynchronizationContext.Current as WindowsFormsSynchronizationContext;
             Thread thread = new Thread(() => SignIn(configuration, context));
