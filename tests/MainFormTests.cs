@@ -302,6 +302,38 @@ namespace PunchIn.Tests
         }
 
         [Fact]
+        public void AnExpiredTrialLeavesTheAdministratorItemsDisabledAfterSignIn()
+        {
+            Configure("checkHideWizard", "true");
+            // the program's own trial, made on this first sign-in, ends today
+            Globals.Gl.GetConfiguration().Value["REGISTRATION.TRIALPERIODDAYS"] = 0;
+            try
+            {
+                using (RunningProgram p = new RunningProgram())
+                {
+                    p.Login();
+                    Assert.True(p.Until(m => p.Field<BarStaticItem>("barStatusPanel").Caption.StartsWith("The registration key has expired.")));
+                    p.Do(m => p.Field<ToolStripMenuItem>("toolStripMenuAdminLogin").PerformClick());
+                    p.Answer("frmAdminLogin", f => ((Button)f.Controls.Find("btnOK", true)[0]).PerformClick());
+                    Assert.True(p.Until(m => p.Field<RibbonControl>("ribbon").SelectedPage == p.Field<RibbonPage>("ribbonAdministrator")));
+                    Assert.False(p.Enabled("barEmployeeForm") || p.Enabled("barPreferences") || p.Enabled("barLogin"));
+                }
+            }
+            finally
+            {
+                Globals.Gl.GetConfiguration().Value["REGISTRATION.TRIALPERIODDAYS"] = 30;
+            }
+        }
+
+        [Fact]
+        public void WithConfigurationModeOnTheFrameworkAndOSVersionsAreReported()
+        {
+            Configure("ConfigurationOn", "true");
+            using (Start())
+                Assert.Equal(2L, Convert.ToInt64(TestEnv.Scalar("SELECT COUNT(*) FROM configuration WHERE configuration_configurationkey LIKE 'FrameworkVersions:%' OR configuration_configurationkey LIKE 'OSVersions:%'")));
+        }
+
+        [Fact]
         public void SkinIsSavedAndClosingHidesToTheTrayWhoseMenuExits()
         {
             RunningProgram p = Start();

@@ -649,6 +649,7 @@ namespace PunchIn {
 
                 
                     InitializeDBSettings();
+                    ReportFrameworkVersions();
                     VerifyRegistration(false);
 
                 }));

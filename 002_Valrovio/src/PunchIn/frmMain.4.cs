@@ -289,6 +289,7 @@ namespace PunchIn
             LicenseManager = e.LicenseManager;
             bVerifiedRegistration = false;
             LockForm(true);
+            RegistrationDisableForm();
             PostStatus(e.Message + " Click 'Enter Registration Key' on the Register page to register.", PunchClock.bullet_ball_glass_red);
         }
 

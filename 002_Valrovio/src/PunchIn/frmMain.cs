@@ -134,6 +134,11 @@ namespace PunchIn
 
         private void EnableAdminMenus(bool Enable)
         {
+            if (!bVerifiedRegistration)
+            {
+                RegistrationDisableForm();
+                return;
+            }
             barPreferences.Enabled = Enable;
             barListReport.Enabled = Enable;
             barTimesheet.Enabled = Enable;
