@@ -32,12 +32,14 @@ namespace System.Management
         private static string ReadProcessorId()
         {
             // Windows builds ProcessorId from the CPUID signature and feature flags; Linux shows
-            // the same facts in /proc/cpuinfo.
+            // the same facts in /proc/cpuinfo on x86 (elsewhere the machine id stands for them).
             if (!File.Exists("/proc/cpuinfo"))
                 return ReadFirst("/etc/machine-id");
             string[] keys = { "vendor_id", "cpu family", "model", "stepping", "flags" };
             string strFacts = string.Join(";", File.ReadAllLines("/proc/cpuinfo").TakeWhile(l => l.Trim().Length > 0)
                 .Where(l => keys.Contains(l.Split(':')[0].Trim())));
+            if (strFacts.Length == 0)
+                return ReadFirst("/etc/machine-id");
             using (SHA1 sha = SHA1.Create())
                 return BitConverter.ToString(sha.ComputeHash(Encoding.UTF8.GetBytes(strFacts)), 0, 8).Replace("-", "");
         }

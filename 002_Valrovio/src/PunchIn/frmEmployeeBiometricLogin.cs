@@ -6,7 +6,6 @@ using System.Reflection;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 
-using Valrovio.VisualFramework.Components;
 using Valrovio.Diagnostics;
 using Valrovio.VisualFramework;
 using Valrovio.VisualFramework.Components;

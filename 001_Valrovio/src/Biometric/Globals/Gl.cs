@@ -65,11 +65,17 @@ namespace Biometric.Globals
         {
             Gl.me = new Gl();
 
-            string strDownloadUrl = System.Environment.GetEnvironmentVariable("PUNCHIN_DOWNLOAD_URL")
-                ?? System.Configuration.ConfigurationManager.AppSettings["APP.DOWNLOADURL"] ?? "http://127.0.0.1:58080/downloads/";
-            Gl.me.Value["APP.X64DOWNLOADPATHDP"] = strDownloadUrl + "x64/setup.msi";
-            Gl.me.Value["APP.X86DOWNLOADPATHDP"] = strDownloadUrl + "x86/setup.msi";
+            Gl.me.Value["APP.X64DOWNLOADPATHDP"] = "http://www.vendor.example/downloads/x64/setup.msi";
+            Gl.me.Value["APP.X86DOWNLOADPATHDP"] = "http://www.vendor.example/downloads/x86/setup.msi";
             Gl.me.Value["REGISTRATION.BUYURL"] = "http://www.vendor.example/purchase_biometric_device";
+
+            string strDownloadUrl = System.Environment.GetEnvironmentVariable("PUNCHIN_DOWNLOAD_URL")
+                ?? System.Configuration.ConfigurationManager.AppSettings["APP.DOWNLOADURL"];
+            if (!string.IsNullOrEmpty(strDownloadUrl))
+            {
+                Gl.me.Value["APP.X64DOWNLOADPATHDP"] = strDownloadUrl + "x64/setup.msi";
+                Gl.me.Value["APP.X86DOWNLOADPATHDP"] = strDownloadUrl + "x86/setup.msi";
+            }
         }
 
         public static Gl GetConfiguration()
