@@ -43,6 +43,7 @@ namespace PunchIn
             if (Type.GetType("Mono.Runtime") != null)
             {
                 CreateSplash(bWaitForClick).Show();
+                Application.DoEvents();
                 return;
             }
 
