@@ -22,15 +22,13 @@ namespace PunchIn.Properties {
         }
         
         /// <summary>
-        /// Mono's settings provider writes a setting that still holds its default value as an empty
-        /// value, so the next start reads "" instead of the default: such settings are marked as set
-        /// to their value before the save.
+        /// Mono's settings provider writes a setting that holds its default value, or that was not
+        /// read since the start, as an empty value, so the next start reads "" instead of the
+        /// default: every setting is marked as set to its value before the save.
         /// </summary>
         private void SettingsSavingEventHandler(object sender, global::System.ComponentModel.CancelEventArgs e) {
             foreach (global::System.Configuration.SettingsPropertyValue value in this.PropertyValues) {
-                if (value.UsingDefaultValue) {
-                    value.PropertyValue = value.PropertyValue;
-                }
+                value.PropertyValue = value.PropertyValue;
             }
         }
         
