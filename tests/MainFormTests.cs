@@ -319,8 +319,7 @@ namespace PunchIn.Tests
 
             p.Do(m => p.Field<ToolStripMenuItem>("toolStripMenuExit").PerformClick());
             Assert.True(p.Exited);
-            Settings.Default.Reload();
-            Assert.Equal("Office Black", Settings.Default.frmmain_theme);
+            Assert.Equal("Office Black", new Settings().frmmain_theme);
         }
 
         [Fact]
