@@ -183,11 +183,11 @@ namespace PunchIn.Tests
             Assert.True(Close());
             Assert.False(Edit("employee_employeeregularwage", "abc"));
             Assert.Equal("Regular Wage must be a proper value.", m_Grid.ActiveEditor.ErrorText);
-            m_Grid.EditingValue = 9m;
-            Assert.True(Close());
+            // a wage typed in its place is saved without leaving the cell
+            m_Grid.ActiveEditor.Controls[0].Controls.OfType<TextBox>().Single().Text = "9.25";
 
             Assert.Equal(2, Answering(() => Click("barButtonSave"), DialogResult.Yes, DialogResult.Yes).Count);
-            Assert.Equal(9m, TestEnv.Scalar("SELECT employee_employeeregularwage FROM employee WHERE employee_employeefirstname = 'Ann'"));
+            Assert.Equal(9.25m, TestEnv.Scalar("SELECT employee_employeeregularwage FROM employee WHERE employee_employeefirstname = 'Ann'"));
         }
 
         [Fact]
@@ -271,16 +271,21 @@ namespace PunchIn.Tests
             reader.Start();
             m_Grid.FocusedRow = m_Grid.GetRowByFieldName("employee_biometrictemplate");
             typeof(VGridControl).GetMethod("ShowEditor", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(m_Grid, null);
-            ButtonEdit button = (ButtonEdit)m_Grid.ActiveEditor;
-            button.PerformClick(button.Properties.Buttons[0]);
+            Func<string, Button> button = text => m_Grid.ActiveEditor.Controls.OfType<Button>().Single(b => b.Text == text);
+            button("Biometric").PerformClick();
             reader.Dispose();
-            Assert.True(Close());
             string template = (string)Value("employee_biometrictemplate");
             Assert.NotEmpty(Convert.FromBase64String(template));
 
             Assert.Empty(Answering(() => Assert.True(Edit("employee_biometricenabled", true))));
             Answering(() => Click("barButtonSave"), DialogResult.Yes, DialogResult.Yes);
             Assert.Equal(template, TestEnv.Scalar("SELECT employee_biometrictemplate FROM employee WHERE employee_biometricenabled"));
+
+            // its Delete button clears the registration
+            m_Grid.FocusedRow = m_Grid.GetRowByFieldName("employee_biometrictemplate");
+            typeof(VGridControl).GetMethod("ShowEditor", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(m_Grid, null);
+            button("X").PerformClick();
+            Assert.Equal(DBNull.Value, Value("employee_biometrictemplate"));
         }
 
         [Fact]

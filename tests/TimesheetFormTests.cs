@@ -118,12 +118,13 @@ namespace PunchIn.Tests
             return detail;
         }
 
-        /// <summary>Types a value into a cell of the focused entry, as the user does in its editor.</summary>
-        static void Enter(GridView view, string field, object value)
+        /// <summary>Types a date and time into a cell of the focused entry: the fields its editor shows.</summary>
+        static void Enter(GridView view, string field, DateTime value)
         {
             view.FocusedColumn = view.Columns.ColumnByFieldName(field);
-            view.EditingValue = value;
-            view.CloseEditor();
+            typeof(GridView).GetMethod("ShowEditor", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, null);
+            DateTimePicker picker = (DateTimePicker)view.ActiveEditor.Controls[0];
+            picker.Value = value.AddTicks(picker.Value.Ticks % TimeSpan.TicksPerSecond);
         }
 
         /// <summary>Adds an entry to the employee with the Add Entry button; the messages shown while it is posted.</summary>
@@ -288,11 +289,9 @@ namespace PunchIn.Tests
 
             frmManageTimesheets pending = Open("ShowAllPending");
             view = Entries(pending, ann);
-            Assert.Single(Answering(DialogResult.Yes, () =>
-            {
-                Enter(view, "timesheet_status", "Approved");
-                view.UpdateCurrentRow();
-            }));
+            // the status chosen is saved as the question is answered, without leaving the cell
+            view.FocusedColumn = view.Columns.ColumnByFieldName("timesheet_status");
+            Assert.Single(Answering(DialogResult.Yes, () => view.EditingValue = "Approved"));
             Assert.Equal("Approved", TestEnv.Scalar("SELECT string_agg(timesheet_status, ',') FROM timesheet"));
 
             Click(pending, "barHelp");

@@ -266,7 +266,7 @@ namespace DevExpress.XtraBars
         internal BaseEdit FirstEditor { get { foreach (ToolStripItem v in Views) { BaseEdit ed = EditorOf(v); if (ed != null) return ed; } return null; } }
     }
 
-    /// <summary>A drop-down menu of its ItemLinks; Popup is raised as it opens.</summary>
+    /// <summary>A drop-down menu of its ItemLinks; Popup is raised as it opens, before its items are made.</summary>
     public class BarSubItem : BarItem
     {
         private readonly BarItemLinkCollection m_ItemLinks;
@@ -282,10 +282,10 @@ namespace DevExpress.XtraBars
             b.DropDownItems.Add(new ToolStripMenuItem());
             b.DropDownOpening += delegate
             {
+                if (Popup != null) Popup(this, EventArgs.Empty);
                 foreach (ToolStripItem old in new List<ToolStripItem>(ViewItems(b))) old.Dispose();
                 b.DropDownItems.Clear();
                 foreach (BarItemLink l in m_ItemLinks) if (l.Visible) b.DropDownItems.Add(MenuView(l));
-                if (Popup != null) Popup(this, EventArgs.Empty);
             };
             return b;
         }

@@ -1,7 +1,7 @@
 // Stand-in for DevExpress.XtraBars.Ribbon: RibbonForm over a Form; RibbonControl over a caption row
 // (application icon, quick access toolbar, ApplicationCaption) and a TabControl with a tab per
-// visible page, each holding a tool strip per page group; RibbonStatusBar over a StatusStrip;
-// RibbonGalleryBarItem and its galleries as a drop-down of image items.
+// visible page, each holding a tool strip per page group, as wide as its items; RibbonStatusBar over
+// a StatusStrip; RibbonGalleryBarItem and its galleries as a drop-down of image items.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -249,9 +249,10 @@ namespace DevExpress.XtraBars.Ribbon
             Label caption = new Label { Text = group.Text, Dock = DockStyle.Bottom, Height = 16, TextAlign = ContentAlignment.MiddleCenter, ForeColor = SystemColors.GrayText };
             panel.Controls.Add(strip);
             panel.Controls.Add(caption);
-            int width = 0;
-            foreach (ToolStripItem i in strip.Items) width += i.Width + i.Margin.Horizontal;
-            panel.Width = Math.Max(width + 8, TextRenderer.MeasureText(group.Text, caption.Font).Width + 12);
+            int captionWidth = TextRenderer.MeasureText(group.Text, caption.Font).Width + 12;
+            LayoutEventHandler fit = delegate { panel.Width = Math.Max(strip.GetPreferredSize(Size.Empty).Width + 8, captionWidth); };
+            strip.Layout += fit;
+            fit(strip, null);
             return panel;
         }
 

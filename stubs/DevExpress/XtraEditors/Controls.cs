@@ -69,10 +69,12 @@ namespace DevExpress.XtraEditors.Controls
         }
     }
 
+    /// <summary>The buttons of an editor; a designer's AddRange lists them all, replacing the editor's default button.</summary>
     public class EditorButtonCollection : Collection<EditorButton>
     {
-        public void AddRange(EditorButton[] buttons) { foreach (EditorButton b in buttons) Add(b); }
-        protected override void InsertItem(int index, EditorButton item) { item.m_Collection = this; base.InsertItem(index, item); }
+        internal bool m_Default;
+        public void AddRange(EditorButton[] buttons) { if (m_Default) Clear(); foreach (EditorButton b in buttons) Add(b); }
+        protected override void InsertItem(int index, EditorButton item) { item.m_Collection = this; m_Default = false; base.InsertItem(index, item); }
     }
 
     public class ButtonPressedEventArgs : EventArgs

@@ -80,9 +80,14 @@ namespace DevExpress.XtraEditors
             m_EditValue = value;
             IsModified = true;
             ShowValue();
-            if (m_Silent == 0) Properties.RaiseEditValueChanged(this);
+            if (m_Silent > 0) return true;
+            if (EditValueSet != null) EditValueSet(this, EventArgs.Empty);
+            Properties.RaiseEditValueChanged(this);
             return true;
         }
+
+        /// <summary>Raised before EditValueChanged when the value changed: a grid cell's editor posts it to the row then.</summary>
+        internal event EventHandler EditValueSet;
 
         /// <summary>Called by the hosted control when the user changed it.</summary>
         protected void UserChanged(object value)
@@ -393,7 +398,7 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemLookUpEdit Properties { get { return (RepositoryItemLookUpEdit)base.Properties; } }
     }
 
-    /// <summary>Over a DateTimePicker; a null value shows blank; other buttons (e.g. Delete) raise ButtonClick.</summary>
+    /// <summary>Over a DateTimePicker; a null value shows blank (typing starts from today, midnight); other buttons (e.g. Delete) raise ButtonClick.</summary>
     public class DateEdit : BaseEdit
     {
         protected readonly DateTimePicker m_Picker = new DateTimePicker();
@@ -425,13 +430,13 @@ namespace DevExpress.XtraEditors
             RepositoryItemButtonEdit p = base.Properties as RepositoryItemButtonEdit;
             if (m_Picker == null || p == null) return;
             m_Picker.Enabled = !p.ReadOnly;
-            ButtonEdit.MakeButtons(this, p, m_ButtonControls, b => b.Kind == ButtonPredefines.Combo || b.Kind == ButtonPredefines.DropDown || b.Kind == ButtonPredefines.SpinUp);
+            ButtonEdit.MakeButtons(this, p, m_ButtonControls, b => b.Kind == ButtonPredefines.Combo || b.Kind == ButtonPredefines.DropDown || b.Kind == ButtonPredefines.SpinUp || m_Picker.ShowUpDown && b.Index == 0);
         }
 
         protected override void ShowEditValue(object value)
         {
             if (m_Picker == null) return;
-            if (IsNull(value)) { m_Picker.CustomFormat = " "; return; }
+            if (IsNull(value)) { m_Picker.CustomFormat = " "; m_Picker.Value = DateTime.Today; return; }
             m_Picker.CustomFormat = PickerFormat;
             DateTime d = value is TimeSpan ? DateTime.Today + (TimeSpan)value : Convert.ToDateTime(value);
             if (d < m_Picker.MinDate) d = m_Picker.MinDate;
@@ -452,7 +457,7 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    /// <summary>Over a NumericUpDown; EditValue is a decimal.</summary>
+    /// <summary>Over a NumericUpDown; EditValue is a decimal, taken from the text as it is typed.</summary>
     public class SpinEdit : BaseEdit
     {
         private readonly NumericUpDown m_Spin = new NumericUpDown();
@@ -462,6 +467,7 @@ namespace DevExpress.XtraEditors
             m_Spin.Minimum = decimal.MinValue; m_Spin.Maximum = decimal.MaxValue; m_Spin.DecimalPlaces = 2;
             Host(this, m_Spin);
             m_Spin.ValueChanged += delegate { UserChanged(m_Spin.Value); };
+            m_Spin.TextChanged += delegate { decimal d; if (decimal.TryParse(m_Spin.Text, out d)) UserChanged(d); };
             ApplyProperties();
         }
 
@@ -485,6 +491,8 @@ namespace DevExpress.XtraEditors
             decimal d = 0m;
             // text that is no number (typed by the user) stays as typed, for validation to refuse
             if (!IsNull(value) && !decimal.TryParse(Convert.ToString(value), out d)) { m_Spin.Text = Convert.ToString(value); return; }
+            decimal typed;
+            if (!IsNull(value) && decimal.TryParse(m_Spin.Text, out typed) && typed == d) return;
             m_Spin.Value = Math.Max(m_Spin.Minimum, Math.Min(m_Spin.Maximum, d));
         }
     }

@@ -122,7 +122,7 @@ namespace DevExpress.XtraEditors.Repository
     {
         private readonly EditorButtonCollection m_Buttons = new EditorButtonCollection();
         private TextEditStyles m_TextEditStyle;
-        public RepositoryItemButtonEdit() { m_Buttons.Add(new EditorButton()); }
+        public RepositoryItemButtonEdit() { m_Buttons.Add(new EditorButton()); m_Buttons.m_Default = true; }
         public EditorButtonCollection Buttons { get { return m_Buttons; } }
         public TextEditStyles TextEditStyle { get { return m_TextEditStyle; } set { m_TextEditStyle = value; OnPropertiesChanged(); } }
         public event ButtonPressedEventHandler ButtonClick;

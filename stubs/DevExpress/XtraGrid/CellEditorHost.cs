@@ -1,6 +1,7 @@
 // Stand-in for the in-place editing of the DevExpress grids (GridView and VGridControl): the cell's
-// repository item makes its editor, which is shown over the DataGridView cell; Enter or leaving it
-// posts the value through the owner (ValidatingEditor first), Escape drops it.
+// repository item makes its editor, which is shown over the DataGridView cell; each value typed into
+// it, and Enter or leaving it, posts the value through the owner (ValidatingEditor first) to the row;
+// Escape puts back the value the cell had when the editor opened.
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -18,6 +19,7 @@ namespace DevExpress.XtraGrid
         private readonly Func<object, string> m_Post;
         private readonly ErrorProvider m_Error = new ErrorProvider { BlinkStyle = ErrorBlinkStyle.NeverBlink };
         private BaseEdit m_Edit;
+        private object m_Value;
         private bool m_Hiding;
 
         /// <param name="post">Validates and stores an edited value; returns the error text, or null when stored.</param>
@@ -37,6 +39,7 @@ namespace DevExpress.XtraGrid
             Hide();
             BaseEdit ed = item.CreateEditor();
             ed.InitEditValue(value);
+            m_Value = value;
             Row = row; Column = column;
             m_Edit = ed;
             Switching = true;
@@ -46,6 +49,7 @@ namespace DevExpress.XtraGrid
                 Place();
                 foreach (Control c in ed.Controls) c.KeyDown += Editor_KeyDown;
                 ed.Leave += Editor_Leave;
+                ed.EditValueSet += delegate { Post(); };
                 ed.Validating += Editor_Validating;
                 ed.Focus();
             }
@@ -66,7 +70,7 @@ namespace DevExpress.XtraGrid
         private void Editor_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Enter && !(sender is TextBox && ((TextBox)sender).Multiline)) { e.Handled = true; if (Close()) m_Grid.Focus(); }
-            else if (e.KeyCode == Keys.Escape) { e.Handled = true; Hide(); m_Grid.Focus(); }
+            else if (e.KeyCode == Keys.Escape) { e.Handled = true; if (!Equals(m_Edit.EditValue, m_Value)) m_Post(m_Value); Hide(); m_Grid.Focus(); }
         }
 
         private void Editor_Validating(object sender, CancelEventArgs e) { if (!m_Hiding && sender == m_Edit && !Post()) e.Cancel = true; }

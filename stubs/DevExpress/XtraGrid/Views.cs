@@ -2,8 +2,9 @@
 // (GridView): a view shows the rows of its data source (a BindingSource, whose Position follows the
 // focused row) in its own DataGridView, sorted by SortInfo with a header row for each group of the
 // first GroupCount sorted columns. Row handles: data rows 0..DataRowCount-1 in shown order, group
-// rows -1, -2, ..., the new row GridControl.NewItemRowHandle. Edits go through the DataRowView
-// (BeginEdit, then EndEdit once ValidateRow accepts the row), so they reach the bound DataRow.
+// rows -1, -2, ..., the new row GridControl.NewItemRowHandle. Edits go through the DataRowView, so they
+// reach the bound DataRow at once (a new row joins its table once ValidateRow accepts it); cancelling
+// the row rejects its unsaved changes.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -155,8 +156,8 @@ namespace DevExpress.XtraGrid.Views.Base
             {
                 if (m_Editor.Editor == null) ShowEditor();
                 if (m_Editor.Editor == null) return;
-                m_Editor.Editor.EditValue = value;
                 m_Editor.Editor.IsModified = true;
+                m_Editor.Editor.EditValue = value;
             }
         }
 
@@ -501,8 +502,8 @@ namespace DevExpress.XtraGrid.Views.Base
             m_Busy++;
             try
             {
-                if (drv != null && !drv.IsNew && !drv.IsEdit) drv.BeginEdit();
                 pd.SetValue(item, CellEditorHost.Coerce(value, pd.PropertyType, drv != null));
+                if (drv != null && !drv.IsNew) drv.EndEdit();
             }
             finally { m_Busy--; }
             m_RowModified = true;
@@ -684,7 +685,7 @@ namespace DevExpress.XtraGrid.Views.Base
             m_Busy++;
             try
             {
-                if (drv != null) { if (drv.IsNew || drv.IsEdit) drv.CancelEdit(); }
+                if (drv != null) { if (drv.IsNew || drv.IsEdit) drv.CancelEdit(); else if (drv.Row.RowState == DataRowState.Modified) drv.Row.RejectChanges(); }
                 else if (item is IEditableObject) ((IEditableObject)item).CancelEdit();
             }
             finally { m_Busy--; }

@@ -1,8 +1,8 @@
 // Stand-in for DevExpress.XtraVerticalGrid.VGridControl: the focused record of the DataSource (a
 // BindingSource is used as is, so FocusedRecord is its Position) shown as a DataGridView with one
 // line per row (caption, value); a row's RowEdit editor opens over its value cell and posts into the
-// record. UpdateFocusedRecord raises ValidateRecord for a changed record and commits it (EndEdit) only
-// when valid; InitNewRecord follows an AddNew on the binding.
+// record. UpdateFocusedRecord raises ValidateRecord for a changed record and commits it (EndEdit: a new
+// record joins its table) only when valid; InitNewRecord follows an AddNew on the binding.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -127,8 +127,8 @@ namespace DevExpress.XtraVerticalGrid
             {
                 if (m_Editor.Editor == null) ShowEditor();
                 if (m_Editor.Editor == null) return;
-                m_Editor.Editor.EditValue = value;
                 m_Editor.Editor.IsModified = true;
+                m_Editor.Editor.EditValue = value;
             }
         }
 
@@ -205,7 +205,7 @@ namespace DevExpress.XtraVerticalGrid
             return item == null || pd == null ? null : pd.GetValue(item);
         }
 
-        /// <summary>Sets a field of a record; the focused record is put in edit mode first (committed by UpdateFocusedRecord).</summary>
+        /// <summary>Sets a field of a record.</summary>
         public void SetCellValue(BaseRow row, int recordIndex, object value)
         {
             object item = GetRecordObject(recordIndex);
@@ -215,8 +215,8 @@ namespace DevExpress.XtraVerticalGrid
             m_Busy++;
             try
             {
-                if (drv != null && !drv.IsNew && !drv.IsEdit && recordIndex == FocusedRecord) drv.BeginEdit();
                 pd.SetValue(item, CellEditorHost.Coerce(value, pd.PropertyType, drv != null));
+                if (drv != null && !drv.IsNew) drv.EndEdit();
             }
             finally { m_Busy--; }
             if (recordIndex != FocusedRecord) return;
@@ -258,7 +258,9 @@ namespace DevExpress.XtraVerticalGrid
         private static void EndEdit(object record, bool commit)
         {
             IEditableObject edit = record as IEditableObject;
+            DataRowView drv = record as DataRowView;
             if (edit != null && commit) edit.EndEdit(); else if (edit != null) edit.CancelEdit();
+            if (!commit && drv != null && !drv.IsNew && drv.Row.RowState == DataRowState.Modified) drv.Row.RejectChanges();
         }
 
         /// <summary>Raises InvalidRecordException and acts on its ExceptionMode; true only for Ignore (changes dropped).</summary>

@@ -36,9 +36,20 @@ namespace DevExpress.XtraWizard
         public string DescriptionText { get; set; } = "";
     }
 
+    /// <summary>Shows its IntroductionText at the top of the page.</summary>
     public class WelcomeWizardPage : BaseWizardPage
     {
-        public string IntroductionText { get; set; } = "";
+        private readonly Label m_Introduction = new Label { Dock = DockStyle.Top };
+
+        public WelcomeWizardPage() { Controls.Add(m_Introduction); }
+
+        public string IntroductionText { get { return m_Introduction.Text; } set { m_Introduction.Text = value ?? ""; PerformLayout(); } }
+
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            m_Introduction.Height = TextRenderer.MeasureText(m_Introduction.Text, m_Introduction.Font, new Size(ClientSize.Width, 0), TextFormatFlags.WordBreak).Height;
+            base.OnLayout(e);
+        }
     }
 
     public class CompletionWizardPage : BaseWizardPage
