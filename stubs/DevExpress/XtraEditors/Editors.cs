@@ -390,7 +390,7 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemLookUpEdit Properties { get { return (RepositoryItemLookUpEdit)base.Properties; } }
     }
 
-    /// <summary>Over a DateTimePicker; a null value shows blank (typing starts from today, midnight); other buttons (e.g. Delete) raise ButtonClick.</summary>
+    /// <summary>Over a DateTimePicker, its calendar in the menu font (Mono draws no day numbers at the default font); a null value shows blank (typing starts from today, midnight); other buttons (e.g. Delete) raise ButtonClick.</summary>
     public class DateEdit : BaseEdit
     {
         protected readonly DateTimePicker m_Picker = new DateTimePicker();
@@ -399,6 +399,7 @@ namespace DevExpress.XtraEditors
         public DateEdit()
         {
             m_Picker.Format = DateTimePickerFormat.Custom;
+            m_Picker.CalendarFont = SystemFonts.MenuFont;
             Host(this, m_Picker);
             m_Picker.ValueChanged += delegate { UserChanged(PickerValue()); };
             ApplyProperties();
