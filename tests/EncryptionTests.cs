@@ -6,13 +6,15 @@ namespace PunchIn.Tests
 {
     public class EncryptionTests
     {
-        [Fact]
-        public void DesRoundTrip()
+        [Theory]
+        [InlineData("punch in 08:00")]
+        [InlineData("Zoë Müller, café")]
+        public void DesRoundTrip(string text)
         {
             DESCryptoServiceProvider des = new DESCryptoServiceProvider();
-            byte[] data = DESEncryption.EncryptDataToBytes(des.Key, des.IV, "punch in 08:00");
-            Assert.Equal("punch in 08:00", DESEncryption.DecryptDataFromByte(data, des.Key, des.IV));
-            Assert.Equal("punch in 08:00", DESEncryption.DecryptData(DESEncryption.EncryptData(des.Key, des.IV, "punch in 08:00"), des.Key, des.IV));
+            byte[] data = DESEncryption.EncryptDataToBytes(des.Key, des.IV, text);
+            Assert.Equal(text, DESEncryption.DecryptDataFromByte(data, des.Key, des.IV));
+            Assert.Equal(text, DESEncryption.DecryptData(DESEncryption.EncryptData(des.Key, des.IV, text), des.Key, des.IV));
         }
 
         [Fact]

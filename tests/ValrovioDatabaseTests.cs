@@ -114,6 +114,10 @@ namespace PunchIn.Tests
 
             DBExport.ExportDataTableToFile(dt, file, ";", new[] { "employee_employeefirstname", "employee_employeeusername" });
             Assert.Equal("employee_employeefirstname;employee_employeeusername\r\nAnn;ann\r\n;bob\r\n", File.ReadAllText(file));
+
+            dt.Rows[1]["employee_employeefirstname"] = "Bo \"B\", Jr";
+            DBExport.ExportDataTableToFile(dt, file, ",", "\"");
+            Assert.Equal("employee_employeeusername,employee_employeefirstname\r\n\"ann\",\"Ann\"\r\n\"bob\",\"Bo \"\"B\"\", Jr\"\r\n", File.ReadAllText(file));
         }
 
         static bool OpenAsync(AsyncConnection connection)
@@ -152,6 +156,17 @@ namespace PunchIn.Tests
                 retry.SqlConnection.Close();
             }
             SqlConnection.ClearAllPools();
+        }
+
+        [Fact]
+        public void AsyncConnectionOpensWithoutAHandler()
+        {
+            AsyncConnection connection = new AsyncConnection();
+            connection.ConnectionString = "Data Source=127.0.0.1,1;Initial Catalog=punchin;User ID=sa;Password=punchin;Connect Timeout=2";
+            connection.AsyncOpen();
+            for (int i = 0; i < 300 && connection.IsConnecting; i++)
+                Thread.Sleep(100);
+            Assert.False(connection.IsConnecting);
         }
 
         [Fact]

@@ -64,7 +64,7 @@ namespace Valrovio.Controls
 							return false;
 						}
 						
-					m_appsettings.SaveSetting("adminpassword", txtNewPassword.Text.Trim());
+					m_appsettings.SaveSetting("adminpassword", txtNewPassword.Text);
 
 				}
 				else

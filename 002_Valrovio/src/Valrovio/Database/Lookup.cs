@@ -97,6 +97,8 @@ namespace Valrovio.Database
                 if (rdr.Read())
                 {
                     object Ret = rdr[Column];
+                    if (Ret == System.DBNull.Value)
+                        Ret = defaultvalue;
                     rdr.Close();
                     return Ret;
                 }

@@ -136,7 +136,7 @@ namespace Valrovio.Email
                 objNSStream.Write(b, 0, b.Length);
                 clientStatusCheck.ReadLine();
 
-                strRcpt = "SUBJECT: " + m_strSubject + strLF + "TO:" + m_strRcptTo + strLF + m_strData + strLF + "." + strLF;
+                strRcpt = "SUBJECT: " + m_strSubject + strLF + "TO:" + m_strRcptTo + strLF + ("\n" + m_strData).Replace("\n.", "\n..").Substring(1) + strLF + "." + strLF;
                 b = Encoding.ASCII.GetBytes(strRcpt.ToCharArray());
                 objNSStream.Write(b, 0, b.Length);
                 clientStatusCheck.ReadLine();
@@ -151,6 +151,11 @@ namespace Valrovio.Email
             }
             catch (InvalidOperationException)
             {
+                throw;
+            }
+            finally
+            {
+                objTCPClient.Close();
             }
         }
     }

@@ -15,7 +15,7 @@ namespace Valrovio.Encryption
         {
             MemoryStream mem = new MemoryStream();
 
-            ASCIIEncoding enc = new ASCIIEncoding();
+            UTF8Encoding enc = new UTF8Encoding();
             byte[] bitData = enc.GetBytes(data);
 
             DESCryptoServiceProvider cryptProvider = new DESCryptoServiceProvider();
@@ -38,7 +38,7 @@ namespace Valrovio.Encryption
         {
             MemoryStream mem = new MemoryStream();
 
-            ASCIIEncoding enc = new ASCIIEncoding();
+            UTF8Encoding enc = new UTF8Encoding();
             byte[] bitData = enc.GetBytes(data);
 
             DESCryptoServiceProvider cryptProvider = new DESCryptoServiceProvider();
@@ -57,7 +57,7 @@ namespace Valrovio.Encryption
         {
             MemoryStream mem = new MemoryStream();
 
-            ASCIIEncoding enc = new ASCIIEncoding();
+            UTF8Encoding enc = new UTF8Encoding();
             byte[] bitData = enc.GetBytes(data);
 
             DESCryptoServiceProvider cryptProvider = new DESCryptoServiceProvider();
@@ -76,7 +76,7 @@ namespace Valrovio.Encryption
         {
             MemoryStream mem = new MemoryStream();
 
-            ASCIIEncoding enc = new ASCIIEncoding();
+            UTF8Encoding enc = new UTF8Encoding();
             byte[] bitData = Encoding.GetEncoding(28591).GetBytes(data);
 
             DESCryptoServiceProvider cryptProvider = new DESCryptoServiceProvider();
@@ -102,7 +102,7 @@ namespace Valrovio.Encryption
             decStream.Close();
             mem.Close();
 
-            return new ASCIIEncoding().GetString(mem.ToArray());
+            return new UTF8Encoding().GetString(mem.ToArray());
         }
 	}
 }

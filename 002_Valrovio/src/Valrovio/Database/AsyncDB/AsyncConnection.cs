@@ -26,6 +26,7 @@ namespace Valrovio.Database.AsyncDB
 		{
 			if(this.IsConnecting == true)
 				throw new Exception("Async connection connecting already. Only one Async Connection can be attempted at a time.");
+			m_bIsConnecting = true;
 
 			m_WorkerThread = new Thread(new ThreadStart(this.OpenThreadFunction));
 			m_WorkerThread.Name = "Connection Open Thread:" + m_WorkerThread.GetHashCode().ToString();
@@ -38,6 +39,8 @@ namespace Valrovio.Database.AsyncDB
 		{
 			m_sqlconnection.Close();
 			m_bIsConnecting = false;
+			if(m_WorkerThread == null)
+				return;
 			m_WorkerThread.Abort();
 			if(m_WorkerThread.IsAlive==true)
 			{
@@ -99,7 +102,8 @@ namespace Valrovio.Database.AsyncDB
 				e.ConnectSucceeded = false;
 				// Raised on the worker thread, so handlers must marshal to the UI thread
 				// themselves.
-				this.connectcompletehandler(this,e);
+				if(this.connectcompletehandler != null)
+					this.connectcompletehandler(this,e);
 				m_bIsConnecting = false;
 				return;
 			}
@@ -108,7 +112,8 @@ namespace Valrovio.Database.AsyncDB
 			// the flag is cleared only after handlers return.
 			m_bIsConnecting = false;
 			e.ConnectSucceeded = true;
-			this.connectcompletehandler(this,e);
+			if(this.connectcompletehandler != null)
+				this.connectcompletehandler(this,e);
 		}
 
 		#endregion

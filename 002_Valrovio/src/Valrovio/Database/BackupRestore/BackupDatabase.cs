@@ -27,6 +27,10 @@ namespace Valrovio.Database.BackupRestore
 			{
 				throw ex;
 			}
+			finally
+			{
+				Conn.Close();
+			}
 		}
 	}
 }

@@ -17,51 +17,45 @@ namespace Valrovio.Database.Utilities
 		{
 			StreamWriter sw = File.CreateText(FilePath);
 			
-			foreach (DataColumn dc in DataTable.Columns)
+			try
 			{
-				sw.Write(dc.Caption);
-				if(DataTable.Columns.IndexOf(dc) < DataTable.Columns.Count-1)
-					sw.Write(DelimeterCharacter);
-			}
-			sw.Write("\r\n");
-
-			foreach(DataRow dr in DataTable.Rows) 
-			{
-				foreach(DataColumn dc in dr.Table.Columns) 
+				foreach (DataColumn dc in DataTable.Columns)
 				{
-					sw.Write(QualifierCharacter + dr[dc] + QualifierCharacter);
+					sw.Write(dc.Caption);
 					if(DataTable.Columns.IndexOf(dc) < DataTable.Columns.Count-1)
-					{
 						sw.Write(DelimeterCharacter);
-					}
 				}
 				sw.Write("\r\n");
+
+				foreach(DataRow dr in DataTable.Rows) 
+				{
+					foreach(DataColumn dc in dr.Table.Columns) 
+					{
+						sw.Write(QualifierCharacter + (String.IsNullOrEmpty(QualifierCharacter) ? dr[dc].ToString() : dr[dc].ToString().Replace(QualifierCharacter, QualifierCharacter + QualifierCharacter)) + QualifierCharacter);
+						if(DataTable.Columns.IndexOf(dc) < DataTable.Columns.Count-1)
+						{
+							sw.Write(DelimeterCharacter);
+						}
+					}
+					sw.Write("\r\n");
+				}
 			}
-			sw.Close();
+			finally
+			{
+				sw.Close();
+			}
 		}
 
 		public static void ExportDataTableToFile(DataTable DataTable, string FilePath, string DelimeterCharacter, string[] Columns)
 		{
 			StreamWriter sw = File.CreateText(FilePath);
 			
-			int i=0;
-			foreach (String s in Columns)
+			try
 			{
-				sw.Write(DataTable.Columns[s].Caption);
-				if(i < Columns.Length-1)
+				int i=0;
+				foreach (String s in Columns)
 				{
-					sw.Write(DelimeterCharacter);
-				}
-				i++;
-			}
-			sw.Write("\r\n");
-
-			foreach(DataRow dr in DataTable.Rows) 
-			{
-				i=0;
-				foreach(String s in Columns) 
-				{
-					sw.Write(dr[s]);
+					sw.Write(DataTable.Columns[s].Caption);
 					if(i < Columns.Length-1)
 					{
 						sw.Write(DelimeterCharacter);
@@ -69,8 +63,26 @@ namespace Valrovio.Database.Utilities
 					i++;
 				}
 				sw.Write("\r\n");
+
+				foreach(DataRow dr in DataTable.Rows) 
+				{
+					i=0;
+					foreach(String s in Columns) 
+					{
+						sw.Write(dr[s]);
+						if(i < Columns.Length-1)
+						{
+							sw.Write(DelimeterCharacter);
+						}
+						i++;
+					}
+					sw.Write("\r\n");
+				}
 			}
-			sw.Close();
+			finally
+			{
+				sw.Close();
+			}
 		}
 	}
 }
