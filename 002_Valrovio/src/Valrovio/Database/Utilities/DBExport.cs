@@ -17,45 +17,51 @@ namespace Valrovio.Database.Utilities
 		{
 			StreamWriter sw = File.CreateText(FilePath);
 			
-			try
+			foreach (DataColumn dc in DataTable.Columns)
 			{
-				foreach (DataColumn dc in DataTable.Columns)
+				sw.Write(dc.Caption);
+				if(DataTable.Columns.IndexOf(dc) < DataTable.Columns.Count-1)
+					sw.Write(DelimeterCharacter);
+			}
+			sw.Write("\r\n");
+
+			foreach(DataRow dr in DataTable.Rows) 
+			{
+				foreach(DataColumn dc in dr.Table.Columns) 
 				{
-					sw.Write(dc.Caption);
+					sw.Write(QualifierCharacter + (String.IsNullOrEmpty(QualifierCharacter) ? dr[dc].ToString() : dr[dc].ToString().Replace(QualifierCharacter, QualifierCharacter + QualifierCharacter)) + QualifierCharacter);
 					if(DataTable.Columns.IndexOf(dc) < DataTable.Columns.Count-1)
+					{
 						sw.Write(DelimeterCharacter);
+					}
 				}
 				sw.Write("\r\n");
-
-				foreach(DataRow dr in DataTable.Rows) 
-				{
-					foreach(DataColumn dc in dr.Table.Columns) 
-					{
-						sw.Write(QualifierCharacter + (String.IsNullOrEmpty(QualifierCharacter) ? dr[dc].ToString() : dr[dc].ToString().Replace(QualifierCharacter, QualifierCharacter + QualifierCharacter)) + QualifierCharacter);
-						if(DataTable.Columns.IndexOf(dc) < DataTable.Columns.Count-1)
-						{
-							sw.Write(DelimeterCharacter);
-						}
-					}
-					sw.Write("\r\n");
-				}
 			}
-			finally
-			{
-				sw.Close();
-			}
+			sw.Close();
 		}
 
 		public static void ExportDataTableToFile(DataTable DataTable, string FilePath, string DelimeterCharacter, string[] Columns)
 		{
 			StreamWriter sw = File.CreateText(FilePath);
 			
-			try
+			int i=0;
+			foreach (String s in Columns)
 			{
-				int i=0;
-				foreach (String s in Columns)
+				sw.Write(DataTable.Columns[s].Caption);
+				if(i < Columns.Length-1)
 				{
-					sw.Write(DataTable.Columns[s].Caption);
+					sw.Write(DelimeterCharacter);
+				}
+				i++;
+			}
+			sw.Write("\r\n");
+
+			foreach(DataRow dr in DataTable.Rows) 
+			{
+				i=0;
+				foreach(String s in Columns) 
+				{
+					sw.Write(dr[s]);
 					if(i < Columns.Length-1)
 					{
 						sw.Write(DelimeterCharacter);
@@ -63,26 +69,8 @@ namespace Valrovio.Database.Utilities
 					i++;
 				}
 				sw.Write("\r\n");
-
-				foreach(DataRow dr in DataTable.Rows) 
-				{
-					i=0;
-					foreach(String s in Columns) 
-					{
-						sw.Write(dr[s]);
-						if(i < Columns.Length-1)
-						{
-							sw.Write(DelimeterCharacter);
-						}
-						i++;
-					}
-					sw.Write("\r\n");
-				}
 			}
-			finally
-			{
-				sw.Close();
-			}
+			sw.Close();
 		}
 	}
 }
