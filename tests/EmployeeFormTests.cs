@@ -213,6 +213,21 @@ namespace PunchIn.Tests
         }
 
         [Fact]
+        public void CancelAtTheSavePromptKeepsTheFormOpenWithItsEdits()
+        {
+            AddEmployee("Archer");
+            Open();
+            Assert.True(Edit("employee_employeelastname", "Armstrong"));
+            Assert.Single(Answering(() => m_Form.Close(), DialogResult.Cancel));
+            Assert.True(m_Form.Visible);
+            Assert.Equal("Armstrong", Value("employee_employeelastname"));
+
+            Assert.Single(Answering(() => m_Form.Close(), DialogResult.No));
+            Assert.False(m_Form.Visible);
+            Assert.Equal("Archer", TestEnv.Scalar("SELECT employee_employeelastname FROM employee"));
+        }
+
+        [Fact]
         public void LicenceForOneEmployeeLeadsASecondToThePricingPromptAndSavesNothing()
         {
             TestEnv.Execute("INSERT INTO configuration VALUES ('datalicenses', '{\"Employees\":1}')");
@@ -223,6 +238,25 @@ namespace PunchIn.Tests
             Assert.Equal(1, Field<BindingSource>("employeeBindingSource").Count);
             Assert.Empty(Answering(() => m_Form.Close()));
             Assert.Equal(1L, Convert.ToInt64(TestEnv.Scalar("SELECT COUNT(*) FROM employee")));
+        }
+
+        [Fact]
+        public void NavigatorAppendAddsOneRecordWithinTheLicence()
+        {
+            TestEnv.Execute("INSERT INTO configuration VALUES ('datalicenses', '{\"Employees\":2}')");
+            AddEmployee("Archer");
+            Open();
+            ControlNavigator navigator = Field<ControlNavigator>("controlNavigator1");
+            BindingSource employees = Field<BindingSource>("employeeBindingSource");
+            Assert.Empty(Answering(() => navigator.PerformClick(navigator.Buttons.Append)));
+            Assert.Equal(2, employees.Count);
+
+            Assert.True(Edit("employee_employeefirstname", "Bob"));
+            Assert.True(Edit("employee_employeelastname", "Baker"));
+            Assert.True(Edit("employee_employeeusername", "bob"));
+            List<string> asked = Answering(() => navigator.PerformClick(navigator.Buttons.Append), DialogResult.No);
+            Assert.StartsWith("Limit Exceeded:", Assert.Single(asked));
+            Assert.Equal(2, employees.Count);
         }
 
         /// <summary>A finger on the stand-in reader: its image appears in the reader's sample folder.</summary>
@@ -286,6 +320,27 @@ namespace PunchIn.Tests
             typeof(VGridControl).GetMethod("ShowEditor", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(m_Grid, null);
             button("X").PerformClick();
             Assert.Equal(DBNull.Value, Value("employee_biometrictemplate"));
+        }
+
+        [Fact]
+        public void BiometricIsDisabledForEmployeesWithoutAFingerprintInBothViews()
+        {
+            AddEmployee("Archer");
+            int baker = AddEmployee("Baker");
+            TestEnv.Execute("UPDATE employee SET employee_biometricenabled = true");
+            Open(true);
+            Assert.Empty(Answering(() => Assert.True(Edit("employee_biometricenabled", false))));
+            Assert.Equal(false, Value("employee_biometricenabled"));
+
+            Field<BarEditItem>("barEditView").EditValue = "Table View";
+            Field<BarEditItem>("barEditSearchEmployee").EditValue = baker;
+            GridView grid = Field<GridView>("gridView1");
+            grid.FocusedColumn = grid.Columns.ColumnByFieldName("employee_biometricenabled");
+            Assert.Empty(Answering(() => { grid.EditingValue = false; grid.CloseEditor(); }));
+            Assert.Equal(false, grid.GetRowCellValue(grid.FocusedRowHandle, "employee_biometricenabled"));
+
+            Answering(() => Click("barButtonSave"), DialogResult.Yes, DialogResult.Yes);
+            Assert.Equal(0L, Convert.ToInt64(TestEnv.Scalar("SELECT COUNT(*) FROM employee WHERE employee_biometricenabled")));
         }
 
         [Fact]

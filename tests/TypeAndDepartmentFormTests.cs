@@ -137,5 +137,51 @@ namespace PunchIn.Tests
             }
             finally { form.Dispose(); }
         }
+
+        [Fact]
+        public void TheDeleteKeyKeepsAnEmployeeTypeThatEmployeesUse()
+        {
+            TestEnv.Execute("INSERT INTO employee (employee_employeeusername, employee_employeetype_id) VALUES ('pat', " +
+                Insert("INSERT INTO employeetype (employeetype_name) VALUES ('Hourly') RETURNING employeetype_id") + ")");
+            using (frmEmployeeType form = new frmEmployeeType())
+            {
+                form.Show();
+                VGridControl grid = Field<VGridControl>(form, "vGridControl1");
+                MethodInfo keyDown = typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic);
+                List<string> texts = Answering(() => keyDown.Invoke(grid, new object[] { new KeyEventArgs(Keys.Delete) }), DialogResult.Yes, DialogResult.Yes);
+                Assert.Equal("You can not delete the 'Hourly' Employee Type because there are employees that are assigned to this 'Employee Type'", texts[1]);
+                Assert.Empty(Answering(() => form.Close()));
+                Assert.Equal(1, Count("employeetype"));
+            }
+        }
+
+        [Fact]
+        public void EmployeeTypeFormStaysOpenWhileItsChangesCanNeitherBeCheckedNorWritten()
+        {
+            Insert("INSERT INTO employeetype (employeetype_name) VALUES ('Hourly') RETURNING employeetype_id");
+            using (frmEmployeeType form = new frmEmployeeType())
+            {
+                form.Show();
+                VGridControl grid = Field<VGridControl>(form, "vGridControl1");
+                Action<string> name = value => { grid.FocusedRow = Field<BaseRow>(form, "rowemployeetype_name"); grid.EditingValue = value; };
+                name("Hourly paid");
+                Click(form, "barAddEmployeeType");
+
+                // the added record has no name yet
+                Assert.Equal(new[] { "Some fields are either missing or invalid." }, Answering(() => form.Close()));
+                Assert.True(form.Visible);
+
+                // a name longer than the database holds
+                name(new string('x', 101));
+                List<string> texts = Answering(() => form.Close(), DialogResult.Yes);
+                Assert.StartsWith("Could not save the changes. Database error:", texts[1]);
+                Assert.True(form.Visible);
+
+                name("Salaried");
+                Assert.Single(Answering(() => form.Close(), DialogResult.Yes));
+                Assert.False(form.Visible);
+                Assert.Equal(2, Count("employeetype WHERE employeetype_name IN ('Hourly paid', 'Salaried')"));
+            }
+        }
     }
 }

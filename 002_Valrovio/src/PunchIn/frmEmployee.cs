@@ -153,6 +153,7 @@ namespace PunchIn
             {
                 frmEmployeeType employeetypeform_inst = new frmEmployeeType();
                 employeetypeform_inst.ShowDialog();
+                employeetypeform_inst.Dispose();
                 this.RefreshEmployeeType();
             }
         }
@@ -170,6 +171,7 @@ namespace PunchIn
             {
                 frmDepartment departmentform_inst = new frmDepartment();
                 departmentform_inst.ShowDialog();
+                departmentform_inst.Dispose();
                 this.RefreshDepartment();
             }
         }
@@ -229,6 +231,7 @@ namespace PunchIn
             {
                 frmDepartment departmentform_inst = new frmDepartment();
                 departmentform_inst.ShowDialog();
+                departmentform_inst.Dispose();
                 this.RefreshDepartment();
             }
         }
@@ -250,7 +253,7 @@ namespace PunchIn
         /// </summary>
         private void frmEmployee_FormClosing(object sender, FormClosingEventArgs e)
         {
-            this.VerifySave();
+            e.Cancel = !this.VerifySave();
         }
 
         /// <summary>
@@ -340,6 +343,8 @@ namespace PunchIn
                     cSickLeave = (double)results["employeetype_sickleavestartat"];
                     cHolidays = (double)results["employeetype_holidaysstartat"];
                 }
+                results.Close();
+                dbConn.Close();
 
                 /*
                  * If the previous value is NULL, it the user is creating brand new records without
@@ -383,6 +388,7 @@ namespace PunchIn
             {
                 frmEmployeeType employeetypeform_inst = new frmEmployeeType();
                 employeetypeform_inst.ShowDialog();
+                employeetypeform_inst.Dispose();
 
                 RefreshEmployeeType();
 
@@ -620,11 +626,6 @@ namespace PunchIn
                 {
                     if (XtraMessageBox.Show("You have made changes to one or more records.  Would you like to save the changes?", Globals.APP.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                         this.employeeTableAdapter.Update(dsEmployee.employee);
-                    else
-                    {
-                        this.dsEmployee.employee.RejectChanges();
-                        dsEmployee.employee.Dispose();
-                    }
                 }
             }
             catch (System.Reflection.TargetInvocationException ex)
@@ -697,7 +698,7 @@ namespace PunchIn
             
             // If the current field exists and does not match the regular expression
             if (validation.ContainsKey(grid.FocusedRow.Properties.FieldName) == true &&
-                Regex.IsMatch(e.Value.ToString(), (string)((string[])(validation[grid.FocusedRow.Properties.FieldName])).GetValue(0)) == false)
+                Regex.IsMatch(Convert.ToString(e.Value), (string)((string[])(validation[grid.FocusedRow.Properties.FieldName])).GetValue(0)) == false)
             {
                 e.ErrorText = (string)((string[])(validation[grid.FocusedRow.Properties.FieldName])).GetValue(1);
                 e.Valid = false;
@@ -811,6 +812,7 @@ namespace PunchIn
                     {
                         frmBiometricInstallationWizard wizardInst = new frmBiometricInstallationWizard();
                         wizardInst.ShowDialog();
+                        wizardInst.Dispose();
                     }
 
                     return;
@@ -822,6 +824,7 @@ namespace PunchIn
                     this.vGridControl1.EditingValue = dlg.FingerPrintEnrolledTemplateString;
                     this.vGridControl1.CloseEditor();
                 }
+                dlg.Dispose();
             }
             else if (e.Button.Index == 1)
             {
@@ -919,6 +922,7 @@ namespace PunchIn
                     {
                         Valrovio.Biometric.frmBiometricInstallationWizard wizardInst = new Valrovio.Biometric.frmBiometricInstallationWizard();
                         wizardInst.ShowDialog();
+                        wizardInst.Dispose();
                     }
 
                     return;
@@ -930,6 +934,7 @@ namespace PunchIn
                     this.gridView1.EditingValue = dlg.FingerPrintEnrolledTemplateString;
                     this.gridView1.CloseEditor();
                 }
+                dlg.Dispose();
             }
             else if (e.Button.Index == 1)
             {
@@ -961,7 +966,7 @@ namespace PunchIn
             var eRow = getFocusedEmployeeRow();
             if (eRow == null || eRow.Isemployee_biometrictemplateNull())
             {
-                if ((bool)repositoryItemCheckEditBiometricEnabled.ValueChecked)
+                if (repositoryItemCheckEditBiometricEnabled.ValueChecked.Equals(e.NewValue))
                 {
                     XtraMessageBox.Show("Register a fingerprint for this employee before enabling biometric.", "Enable Biometric");
                     e.Cancel = true;
@@ -977,7 +982,7 @@ namespace PunchIn
             var eRow = getFocusedEmployeeRowGrid();
             if (eRow == null || eRow.Isemployee_biometrictemplateNull())
             {
-                if ((bool)repositoryItemCheckEditBiometricEnabled1.ValueChecked)
+                if (repositoryItemCheckEditBiometricEnabled1.ValueChecked.Equals(e.NewValue))
                 {
                     XtraMessageBox.Show("Register a fingerprint for this employee before enabling biometric.", "Enable Biometric");
                     e.Cancel = true;
@@ -1001,6 +1006,7 @@ namespace PunchIn
         {
             if (e.Button.ButtonType == NavigatorButtonType.Append)
             {
+                e.Handled = true;
                 this.AddNew();
             }
         }

@@ -103,7 +103,11 @@ namespace PunchIn
 		private void barSearchEmployeeType_EditValueChanged(System.Object sender, System.EventArgs e)
 		{
 			////BeforebarSearchEmployeeType_EditValueChanged
-			employeetypeBindingSource2.Position = employeetypeBindingSource2.Find("employeetype_id", barSearchEmployeeTypes.EditValue);
+			int position = employeetypeBindingSource2.Find("employeetype_id", barSearchEmployeeTypes.EditValue);
+			if (position >= 0)
+			{
+				employeetypeBindingSource2.Position = position;
+			}
 			////AfterbarSearchEmployeeType_EditValueChanged
 		}
 		
@@ -203,18 +207,22 @@ namespace PunchIn
 			    }
 
             }
-            catch { }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show("Could not save the changes. Database error:" + ex.Message, PunchIn.Globals.APP.Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
+            }
 			return true;
 		}
 		
 		/// <summary>
-		/// Every close runs Save, so unsaved edits always get the Yes/No prompt. The close itself
-		/// is never cancelled.
+		/// Every close runs Save, so unsaved edits always get the Yes/No prompt. The close is
+		/// cancelled when the record fails validation or the changes could not be written.
 		/// </summary>
 		private void frmEmployeeType_FormClosing(System.Object sender, FormClosingEventArgs e)
 		{
 			////BeforefrmEmployeeType_FormClosing
-			Save();
+			e.Cancel = !Save();
 			////AfterfrmEmployeeType_FormClosing
 		}
 		
@@ -252,16 +260,7 @@ namespace PunchIn
             ////BeforevGridControl1_KeyDown
             if (e.KeyCode == Keys.Delete)
             {
-                if (XtraMessageBox.Show("Are you sure you want to delete the selected record? You will not be able to undo this delete.",
-                                        PunchIn.Globals.APP.Title,
-                                        MessageBoxButtons.YesNo,
-                                        MessageBoxIcon.Exclamation) == DialogResult.Yes)
-                {
-                    // Save right after the delete asks whether to write the deletion or restore
-                    // the row.
-                    vGridControl1.DeleteRecord(employeetypeBindingSource2.Position);
-                    Save();
-                }
+                barDeleteEmployeeType_ItemClick(sender, null);
             }
             ////AftervGridControl1_KeyDown
         }
