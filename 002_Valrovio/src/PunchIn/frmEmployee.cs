@@ -626,6 +626,11 @@ namespace PunchIn
                 {
                     if (XtraMessageBox.Show("You have made changes to one or more records.  Would you like to save the changes?", Globals.APP.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                         this.employeeTableAdapter.Update(dsEmployee.employee);
+                    else
+                    {
+                        this.dsEmployee.employee.RejectChanges();
+                        dsEmployee.employee.Dispose();
+                    }
                 }
             }
             catch (System.Reflection.TargetInvocationException ex)
