@@ -70,6 +70,12 @@ namespace PunchIn.Tests
         /// <summary>Runs action, answering each message box it shows with answer; the boxes' texts.</summary>
         static List<string> Answering(DialogResult answer, Action action)
         {
+            return Answering(new[] { answer }, action);
+        }
+
+        /// <summary>Runs action, giving the message boxes it shows the answers in turn (the last one to the rest); their texts.</summary>
+        static List<string> Answering(DialogResult[] answers, Action action)
+        {
             List<string> texts = new List<string>();
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += delegate
@@ -77,6 +83,7 @@ namespace PunchIn.Tests
                 XtraMessageBoxForm box = Application.OpenForms.OfType<XtraMessageBoxForm>().FirstOrDefault(f => f.Visible);
                 if (box == null)
                     return;
+                DialogResult answer = answers[Math.Min(texts.Count, answers.Length - 1)];
                 texts.Add(box.Text + ": " + box.Message);
                 box.DialogResult = box.Buttons.Contains(answer) ? answer : box.Buttons[0];
             };
@@ -163,6 +170,11 @@ namespace PunchIn.Tests
             Assert.Equal(new[] { "Pending" }, Statuses(pending));
             Assert.False(Field<BarCheckItem>(pending, "barShowAllApproved").Checked);
             Assert.True(Field<BarCheckItem>(pending, "barShowAllPending").Checked);
+
+            frmManageTimesheets plain = new frmManageTimesheets();
+            m_Forms.Add(plain);
+            plain.Show();
+            Assert.Equal(new[] { "Approved", "Pending", "Rejected" }, Statuses(plain));
         }
 
         [Fact]
@@ -259,6 +271,32 @@ namespace PunchIn.Tests
             Assert.Contains(messages, m => m.Contains("Timesheet spans can not include more than one midnight."));
             Click(form, "barCancelTimesheet");
             Assert.Equal(0, Count("true"));
+        }
+
+        [Fact]
+        public void EntryTheServerRefusesStaysWhenTheUserEditsItAsFiltersAreAppliedOrTheFormCloses()
+        {
+            int ann = AddEmployee("Ann", WindowsTimeZones.TimeZones[0].StandardName);
+            AddEntry(ann, "Approved", Day.AddHours(8), 4);
+            frmManageTimesheets form = Open("ShowAll");
+            GridView view = Entries(form, ann);
+
+            // an open entry dated before Ann's latest one; No: the user edits the row
+            List<string> messages = Answering(DialogResult.No, () =>
+            {
+                Click(form, "barAddTimesheet");
+                Enter(view, "timesheet_timesheetin", Day.AddHours(-3));
+                view.UpdateCurrentRow();
+            });
+            Assert.Contains(messages, m => m.Contains("Could not process transaction, there is a transaction with a date greater than the one being processed"));
+
+            Assert.Equal(2, Answering(new[] { DialogResult.Yes, DialogResult.No }, () => Click(form, "barGetTimesheets")).Count);
+            Assert.Equal(2, Data(form).timesheet.Rows.Count);
+
+            Answering(DialogResult.No, form.Close);
+            Assert.False(form.IsDisposed);
+            Assert.Equal(2, Data(form).timesheet.Rows.Count);
+            Click(form, "barCancelTimesheet");
         }
 
         [Fact]

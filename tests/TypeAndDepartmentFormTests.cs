@@ -100,6 +100,10 @@ namespace PunchIn.Tests
                 List<string> texts = SearchAndDelete(form, "barSearchDepartments", "barDeleteDepartment", sales);
                 Assert.Equal("You can not delete the 'Sales' Department because there are employees that are assigned to this 'Department'", texts[1]);
                 Assert.Equal(2, Count("department"));
+                texts = Answering(() => typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(Field<VGridControl>(form, "vGridControl1"), new object[] { new KeyEventArgs(Keys.Delete) }), DialogResult.Yes, DialogResult.Yes);
+                Assert.Equal("You can not delete the 'Sales' Department because there are employees that are assigned to this 'Department'", texts[1]);
+                Assert.Equal(2, Field<BindingSource>(form, "departmentBindingSource1").Count);
 
                 texts = SearchAndDelete(form, "barSearchDepartments", "barDeleteDepartment", admin);
                 Assert.Equal(2, texts.Count);
@@ -107,6 +111,32 @@ namespace PunchIn.Tests
 
                 Click(form, "barHelp");
                 Assert.Equal("PunchClock.chm", Field<HelpProvider>(form, "helpProvider1").HelpNamespace);
+            }
+            finally { form.Dispose(); }
+        }
+
+        [Fact]
+        public void DepartmentThatCannotBeSavedIsReportedAndTheFormStaysOpen()
+        {
+            Insert("INSERT INTO department (department_name) VALUES ('Sales') RETURNING department_id");
+            frmDepartment form = new frmDepartment();
+            form.Show();
+            try
+            {
+                VGridControl grid = Field<VGridControl>(form, "vGridControl1");
+                Click(form, "barAddDepartment");
+                Assert.Equal(new[] { "Some fields are either missing or invalid." }, Answering(form.Close));
+                Assert.False(form.IsDisposed);
+
+                // a name longer than the column holds: the server refuses it
+                grid.FocusedRow = Field<BaseRow>(form, "rowdepartment_name");
+                grid.EditingValue = new string('x', 101);
+                Assert.StartsWith("Could not save the departments.", Assert.Single(Answering(() => Click(form, "barButtonSave"))));
+                List<string> texts = Answering(form.Close, DialogResult.Yes);
+                Assert.StartsWith("Could not save the departments.", texts[1]);
+                Assert.False(form.IsDisposed);
+                Assert.Equal(new string('x', 101), grid.GetCellValue(Field<BaseRow>(form, "rowdepartment_name"), grid.FocusedRecord));
+                Assert.Equal(1, Count("department"));
             }
             finally { form.Dispose(); }
         }

@@ -60,7 +60,7 @@ namespace PunchIn {
 		}
 
 		private void frmDepartment_FormClosing(object sender, FormClosingEventArgs e) {
-			Save();
+			e.Cancel = !Save();
 		}
 
 		// Delete Department Click
@@ -103,6 +103,7 @@ namespace PunchIn {
 			}catch (Exception ex){
 				logger.SetPrompt(false, "");
 				logger.Send(ex.Source + "\n" + ex.StackTrace + "\n" + ex.Message, Valrovio.Diagnostics.LogType.EventLog);
+				DevExpress.XtraEditors.XtraMessageBox.Show("Could not save the departments.\n\nError: " + ex.Message, Globals.APP.Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 		}
 
@@ -120,12 +121,12 @@ namespace PunchIn {
 		/// This function tests to see if there are any unsaved changes in the form and it prompts the user to save the changes before closing.   This function
 		/// is called by the close event of the form.
 		/// </summary>
-		/// <returns>This function always returns true</returns>
+		/// <returns>False when the focused record fails validation or the changes could not be saved</returns>
 		private bool Save() {
 			try {
 				this.vGridControl1.CloseEditor();
 				// UpdateFocusedRecord returns false when the focused record fails validation; then
-				// nothing is saved or rejected, and FormClosing does not cancel the close.
+				// nothing is saved or rejected, and FormClosing cancels the close.
 				if (this.vGridControl1.UpdateFocusedRecord()) {
 					this.departmentBindingSource1.EndEdit();
 					// The change set is taken after EndEdit so the row being edited counts as
@@ -141,10 +142,14 @@ namespace PunchIn {
 							this.punchClockDataSet.department.RejectChanges();
 						}
 					}
+				} else {
+					return false;
 				}
 			} catch (Exception ex) {
 				logger.SetPrompt(false, "");
 				logger.Send(ex.Source + "\n" + ex.StackTrace + "\n" + ex.Message, Valrovio.Diagnostics.LogType.EventLog);
+				DevExpress.XtraEditors.XtraMessageBox.Show("Could not save the departments.\n\nError: " + ex.Message, Globals.APP.Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				return false;
 			}
 			return true;
 		}
@@ -225,10 +230,7 @@ namespace PunchIn {
 
 		private void vGridControl1_KeyDown(object sender, KeyEventArgs e) {
 			if (e.KeyCode == Keys.Delete) {
-				if (DevExpress.XtraEditors.XtraMessageBox.Show("Are you sure you want to delete the selected record? You will not be able to undo this delete.", Globals.APP.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes) {
-					this.vGridControl1.DeleteRecord(this.departmentBindingSource1.Position);
-					Save();
-				}
+				barDeleteDepartment_ItemClick(sender, null);
 			}
 		}
 

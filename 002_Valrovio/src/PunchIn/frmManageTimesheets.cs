@@ -50,7 +50,7 @@ public class frmManageTimesheets : DevExpress.XtraBars.Ribbon.RibbonForm
 
     private bool newrowposted;
 
-    private string m_enumSatus = "";
+    private string m_enumSatus = "ShowAll";
 
     private int _previousrowhandle;
 
@@ -540,9 +540,11 @@ public class frmManageTimesheets : DevExpress.XtraBars.Ribbon.RibbonForm
             DialogResult dialogResult = XtraMessageBox.Show("You have made changes to the timesheet data.  Would you like to save these changes before applying the filter?", Globals.APP.Title, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
             if (dialogResult == DialogResult.Yes)
             {
-                Save();
-                Refresh((DateTime)barStartDate.EditValue, ((DateTime)barEndDate.EditValue).AddDays(1.0));
-                RefreshGroupButtons();
+                if (Save() || !_erroronfocusedrow)
+                {
+                    Refresh((DateTime)barStartDate.EditValue, ((DateTime)barEndDate.EditValue).AddDays(1.0));
+                    RefreshGroupButtons();
+                }
             }
             else if (dialogResult == DialogResult.No)
             {
@@ -791,11 +793,10 @@ public class frmManageTimesheets : DevExpress.XtraBars.Ribbon.RibbonForm
         if (e.Button.ButtonType == NavigatorButtonType.Remove)
         {
             DeleteRows();
+            // Marking the click as handled suppresses the navigator's own Remove, so Remove
+            // always goes through the confirmation in DeleteRows.
+            e.Handled = true;
         }
-
-        // Marking the click as handled suppresses the navigator's own action for every button.
-        // This way Remove always goes through the confirmation in DeleteRows.
-        e.Handled = true;
     }
 
     private void employeeGridControl_KeyDown(object sender, KeyEventArgs e)
@@ -845,8 +846,9 @@ public class frmManageTimesheets : DevExpress.XtraBars.Ribbon.RibbonForm
 
     private void frmManageTimesheets_FormClosing(object sender, FormClosingEventArgs e)
     {
-        // Pending edits are saved on close. A failed save does not cancel the close.
-        Save();
+        // Pending edits are saved on close. A failed save cancels the close when the user chooses
+        // to edit the incorrect row.
+        e.Cancel = !Save() && _erroronfocusedrow;
     }
 
     private void gridView2_ValidateRow(object sender, ValidateRowEventArgs e)
