@@ -218,7 +218,12 @@ namespace PunchIn.Tests
             {
                 frmBiometricInstallationWizard wizard = StartInstallation();
                 Label status = Field<Label>(wizard, "lblStatus");
+                WizardPage page = Field<WizardPage>(wizard, "wizardPageInstallation");
+                // the wizard can not be cancelled or closed until the installer has ended
+                Assert.True(WaitFor(() => status.Text == "Installing..."), status.Text);
+                Assert.False(page.AllowCancel);
                 Assert.True(WaitFor(() => status.Text.StartsWith("Successfully installed")), status.Text);
+                Assert.True(WaitFor(() => page.AllowCancel));
                 Assert.True(DigitalPersonaDeviceManager.VerifyDriversFor4500Installed());
 
                 Assert.True(Field<WizardControl>(wizard, "wizardControl1").GoNext());
@@ -228,26 +233,44 @@ namespace PunchIn.Tests
             });
         }
 
+        /// <summary>Runs the installation to its failure and gives the status it ends with.</summary>
+        static string FailedInstallation()
+        {
+            string text = null;
+            OnFormsContext(() =>
+            {
+                frmBiometricInstallationWizard wizard = StartInstallation();
+                Label status = Field<Label>(wizard, "lblStatus");
+                Assert.True(WaitFor(() => status.Text.StartsWith("Failed")), status.Text);
+                text = status.Text;
+                Assert.True(Field<WizardPage>(wizard, "wizardPageInstallation").AllowNext);
+                Assert.False(DigitalPersonaDeviceManager.VerifyDriversFor4500Installed());
+                wizard.Close();
+                Assert.True(wizard.IsDisposed);
+            });
+            return text;
+        }
+
         [Fact]
-        public void FailingDriverInstallationReportsItsErrorCode()
+        public void FailingDownloadOrDriverInstallationIsReported()
         {
             Uninstall();
-            Environment.SetEnvironmentVariable("PUNCHIN_INSTALLER_EXITCODE", "3");
+            System.Collections.Hashtable settings = Biometric.Globals.Gl.GetConfiguration().Value;
+            object x64 = settings["APP.X64DOWNLOADPATHDP"], x86 = settings["APP.X86DOWNLOADPATHDP"];
             try
             {
-                OnFormsContext(() =>
-                {
-                    frmBiometricInstallationWizard wizard = StartInstallation();
-                    Label status = Field<Label>(wizard, "lblStatus");
-                    Assert.True(WaitFor(() => status.Text.StartsWith("Failed")), status.Text);
-                    Assert.Equal("Failed installing Biometric module with error code: 3", status.Text);
-                    Assert.True(Field<WizardPage>(wizard, "wizardPageInstallation").AllowNext);
-                    Assert.False(DigitalPersonaDeviceManager.VerifyDriversFor4500Installed());
-                    wizard.Close();
-                });
+                settings["APP.X64DOWNLOADPATHDP"] = settings["APP.X86DOWNLOADPATHDP"] = x64 + ".missing";
+                Assert.StartsWith("Failed downloading Biometric module: ", FailedInstallation());
+
+                settings["APP.X64DOWNLOADPATHDP"] = x64;
+                settings["APP.X86DOWNLOADPATHDP"] = x86;
+                Environment.SetEnvironmentVariable("PUNCHIN_INSTALLER_EXITCODE", "3");
+                Assert.Equal("Failed installing Biometric module with error code: 3", FailedInstallation());
             }
             finally
             {
+                settings["APP.X64DOWNLOADPATHDP"] = x64;
+                settings["APP.X86DOWNLOADPATHDP"] = x86;
                 Environment.SetEnvironmentVariable("PUNCHIN_INSTALLER_EXITCODE", null);
             }
         }

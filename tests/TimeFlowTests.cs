@@ -115,6 +115,12 @@ namespace PunchIn.Tests
             Assert.Equal(new double[] { 3, 3, 3 }, Balances(hired));
             Assert.Equal(new DateTime(2024, 3, 28), Value(hired, "employee_sickleavelastaccrualdate"));
             Assert.Equal(new double[] { 4, 4, 4 }, Balances(before));
+
+            // A 29 February hire resets on 28 February in other years.
+            int leapling = AddEmployee(AddType(0, 0, 1, 100, 0, "Based on Date Hired ", 3), Zone, "2020-02-29", "2025-02-20", 12);
+            Accrue(2025, 3, 2);
+            Assert.Equal(new double[] { 3, 3, 3 }, Balances(leapling));
+            Assert.Equal(new DateTime(2025, 2, 28), Value(leapling, "employee_holidayslastaccrualdate"));
         }
 
         [Fact]
@@ -128,16 +134,29 @@ namespace PunchIn.Tests
         }
 
         [Fact]
-        public void NeverResetAndNoHireDateLeaveTheBalanceAlone()
+        public void NeverResetAccruesWithoutResetAndNoHireDateLeavesTheBalanceAlone()
         {
+            TestEnv.Execute("INSERT INTO configuration VALUES ('fiscalmonth', '3'), ('fiscalday', '5')");
             int never = AddEmployee(AddType(0, 0, 1, 1, 0, "Never", 0), Zone, "2020-01-01", "2024-03-01", 4);
             int nohire = AddEmployee(AddType(0, 0, 1, 1, 0, "Every Fiscal Year", 0), Zone, null, "2024-03-01", 4);
 
             Accrue(2024, 3, 10);
 
-            Assert.Equal(new double[] { 4, 4, 4 }, Balances(never));
-            Assert.Equal(new DateTime(2024, 3, 1), Value(never, "employee_vacationlastaccrualdate"));
+            Assert.Equal(new double[] { 13, 13, 13 }, Balances(never));
+            Assert.Equal(new DateTime(2024, 3, 10), Value(never, "employee_vacationlastaccrualdate"));
             Assert.Equal(new double[] { 4, 4, 4 }, Balances(nohire));
+        }
+
+        [Fact]
+        public void RepeatedRunsGiveTheirConnectionsBack()
+        {
+            int employee = AddEmployee(AddType(0, 0, 1, 1, 0, "Every Fiscal Year", 100), Zone, "2020-01-01", "2024-03-01", 4);
+            string connection = TestEnv.ConnectionString + ";Pooling=true;Max Pool Size=2;Connect Timeout=3";
+
+            for (int day = 2; day <= 4; day++)
+                Accruals.RunAccruals(connection, Zone, new DateTime(2024, 3, day, 6, 0, 0));
+
+            Assert.Equal(7.0, Value(employee, "employee_vacationdays"));
         }
 
         [Fact]

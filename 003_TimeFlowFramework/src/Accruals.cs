@@ -37,7 +37,7 @@ namespace TimeFlow.Framework
 				// A second connection is needed because the reader keeps the first one busy until
 				// it is closed. The updates cannot run on SqlConn while spdrAccrued is open.
 				SqlConnection SqlConnUpdate = new SqlConnection(sqlconnectionstring);
-				SqlDataReader spdrAccrued;
+				SqlDataReader spdrAccrued = null;
 
 				SqlCommand command = new SqlCommand(
 					"select employee_employee_id, employee_employeeusername, employee_vacationlastprocessed, employeetype_vacationcarryoverbalance, employeetype_holidaysaccruelimit, employeetype_holidaysresetaccrual, employee_holidays, employeetype_holidaysaccrueevery, employeetype_holidaysdaystoaccrue, employeetype_holidaysstartafter, employeetype_holidaysstartat, employeetype_accrueholidays, employeetype_sickleaveaccruelimit, employeetype_sickleaveresetaccrual, employee_sickdays, employeetype_sickleaveaccrueevery, employee_employeedatehired, employeetype_sickleavedaystoaccrue,employeetype_sickleavestartafter, employeetype_vacationstartat, employeetype_accruesickleave,employeetype_vacationaccruelimit, employeetype_vacationsstartafter, employeetype_vacationresetaccrual, employee_vacationdays, employeetype_vacationaccrueevery, employeetype_vacationdaystoaccrue,employeetype_accruevacations,employeetype_vacationsstartafter,employee.employee_vacationlastaccrualdate as employee_vacationlastaccruedon, employee.employee_sickleavelastaccrualdate as employee_sickleavelastaccruedon,  employeetype_sickleavestartat, employee.employee_holidayslastaccrualdate as employee_holidayslastaccruedon, employeetype_sickleavecarryoverbalance, employeetype_holidayscarryoverbalance from employee INNER JOIN employeetype ON employee.employee_employeetype_id = employeetype.employeetype_id where employee_timezone = @timezone", SqlConn);
@@ -81,6 +81,15 @@ namespace TimeFlow.Framework
 				catch (System.Exception Ex2)
 				{
 					throw new System.Exception(Ex2.Message);
+				}
+				finally
+				{
+					if (spdrAccrued != null)
+					{
+						spdrAccrued.Close();
+					}
+					SqlConnUpdate.Close();
+					SqlConn.Close();
 				}
 			}
 			catch (System.Exception Ex1)
@@ -138,14 +147,13 @@ namespace TimeFlow.Framework
 				else if (accrualresetperiod.Trim() == "Based on Date Hired")
 				{
 					// Builds the hire anniversary inside the current fiscal-year date. A 29
-					// February hire throws here when that year is not a leap year.
-					reseton = new System.DateTime(m_dtFiscal.Year, datehired.Month, datehired.Day);
+					// February hire falls on 28 February when that year is not a leap year.
+					reseton = datehired.Date.AddYears(m_dtFiscal.Year - datehired.Year);
 				}
 				else if (accrualresetperiod.Trim() == "Never")
 				{
-					// "Never" skips accrual completely rather than only the carry-over reset. The
-					// balance is left untouched.
-					return 0;
+					// "Never" skips only the carry-over reset: no day of the run matches.
+					reseton = System.DateTime.MaxValue;
 				}
 
 
@@ -308,11 +316,11 @@ namespace TimeFlow.Framework
 				}
 				else if (accrualresetperiod.Trim() == "Based on Date Hired")
 				{
-					reseton = new System.DateTime(m_dtFiscal.Year, datehired.Month, datehired.Day);
+					reseton = datehired.Date.AddYears(m_dtFiscal.Year - datehired.Year);
 				}
 				else if (accrualresetperiod.Trim() == "Never")
 				{
-					return 0;
+					reseton = System.DateTime.MaxValue;
 				}
 
 
@@ -460,11 +468,11 @@ namespace TimeFlow.Framework
 				}
 				else if (accrualresetperiod.Trim() == "Based on Date Hired")
 				{
-					reseton = new System.DateTime(m_dtFiscal.Year, datehired.Month, datehired.Day);
+					reseton = datehired.Date.AddYears(m_dtFiscal.Year - datehired.Year);
 				}
 				else if (accrualresetperiod.Trim() == "Never")
 				{
-					return 0;
+					reseton = System.DateTime.MaxValue;
 				}
 
 

@@ -10,7 +10,11 @@ namespace Valrovio.Biometric
 		/// </summary>
 		public static bool VerifyDriversFor4500Installed()
 		{
-			string version = Valrovio.Framework.Helper.RegistryHelper.SearchSubKeysRecursive(Registry.LocalMachine.OpenSubKey(@"SOFTWARE\DigitalPersona\Products\One Touch RTE"), "Version");
+			string version;
+			using (RegistryKey key = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\DigitalPersona\Products\One Touch RTE"))
+			{
+				version = Valrovio.Framework.Helper.RegistryHelper.SearchSubKeysRecursive(key, "Version");
+			}
 						
 			if (string.IsNullOrEmpty(version))
 			{

@@ -125,6 +125,7 @@ namespace Valrovio.Biometric
                 }
                 catch(Exception)
                 {
+                    this._isLastFingerCapturedSuccessfully = false;
                     return;
                 }
                 finally

@@ -70,7 +70,13 @@ namespace Valrovio.Biometric
 
         void webClient_DownloadFileCompleted(object sender, AsyncCompletedEventArgs e)
         {
-            if (!e.Cancelled)
+            ((WebClient)sender).Dispose();
+            if (e.Error != null && !e.Cancelled)
+            {
+                lblStatus.Text = @"Failed downloading Biometric module: " + e.Error.Message;
+                wizardPageInstallation.AllowNext = true;
+            }
+            else if (!e.Cancelled)
             {
                 _lockCancel = true;
                 wizardPageInstallation.AllowCancel = false;
@@ -121,6 +127,12 @@ namespace Valrovio.Biometric
                                     wizardPageInstallation.AllowNext = true;
                                 }));
                             }
+                            Invoke(new MethodInvoker(() =>
+                            {
+                                _lockCancel = false;
+                                wizardPageInstallation.AllowCancel = true;
+                            }));
+                            p.Dispose();
                         }
                         );
                 }
@@ -133,9 +145,6 @@ namespace Valrovio.Biometric
                     Logger.PostToEventLog(EventLogEntryType.Error,
                         message + @" " + _setupFilePath + _traceFilePath);
                     wizardPageInstallation.AllowNext = true;
-                }
-                finally
-                {
                     _lockCancel = false;
                     wizardPageInstallation.AllowCancel = true;
                 }
@@ -226,6 +235,10 @@ namespace Valrovio.Biometric
             }
             else
             {
+                if (_webClient != null)
+                {
+                    _webClient.CancelAsync();
+                }
                 StopCapture();
             }
         }
