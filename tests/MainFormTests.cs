@@ -269,6 +269,29 @@ namespace PunchIn.Tests
         }
 
         [Fact]
+        public void ARefreshThatCannotReachTheServerSaysSo()
+        {
+            using (RunningProgram p = Start())
+            {
+                string connection = Globals.Gl.ConnectionString;
+                bool check = Control.CheckForIllegalCrossThreadCalls;
+                // as .NET does under a debugger: a control touched from another thread throws
+                Control.CheckForIllegalCrossThreadCalls = true;
+                try
+                {
+                    Globals.Gl.ConnectionString = "Data Source=127.0.0.1,1;Initial Catalog=punchin;User ID=sa;Password=punchin;Connect Timeout=2";
+                    p.Click("barReconnect");
+                    Assert.True(p.Until(m => p.Field<BarStaticItem>("barStatusPanel").Caption == "Failed to connect to server. Click the 'Connect to Server' to retry."));
+                }
+                finally
+                {
+                    Control.CheckForIllegalCrossThreadCalls = check;
+                    Globals.Gl.ConnectionString = connection;
+                }
+            }
+        }
+
+        [Fact]
         public void AdministratorLogsInWithoutAndWithAPasswordAndLogsOut()
         {
             using (RunningProgram p = Start())

@@ -322,9 +322,9 @@ namespace PunchIn.Tests
             File.Move(tmp, Path.Combine(Samples, Guid.NewGuid().ToString("N") + ".png"));
         }
 
-        static bool WaitFor(Func<bool> done)
+        static bool WaitFor(Func<bool> done, int seconds = 30)
         {
-            DateTime until = DateTime.Now.AddSeconds(30);
+            DateTime until = DateTime.Now.AddSeconds(seconds);
             while (!done() && DateTime.Now < until)
             {
                 Application.DoEvents();
@@ -390,6 +390,14 @@ namespace PunchIn.Tests
             Field<SimpleButton>(login, "buttonCancel").PerformClick();
             Assert.Equal(DialogResult.Cancel, login.DialogResult);
             Assert.Equal(0, login.EmployeeId);
+
+            // closed by its title-bar close box, the form hears no later touch of the reader
+            login = new frmEmployeeBiometricLogin(templates);
+            login.Shown += delegate { login.Close(); };
+            Assert.Equal(DialogResult.Cancel, login.ShowDialog());
+            Assert.NotEqual(IntPtr.Zero, login.Handle);
+            Touch(30, 8);
+            Assert.False(WaitFor(() => login.EmployeeId != 0, 3));
         }
 
         #endregion

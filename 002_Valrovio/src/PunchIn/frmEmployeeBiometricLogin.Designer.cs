@@ -71,7 +71,7 @@ namespace PunchIn
             // 
             // timerFingerprintImageEraser
             // 
-            this.timerFingerprintImageEraser.Enabled = true;
+            this.timerFingerprintImageEraser.Enabled = false;
             this.timerFingerprintImageEraser.Interval = 4000;
             this.timerFingerprintImageEraser.Tick += new System.EventHandler(this.timerFingerprintImageEraser_Tick);
             // 
@@ -105,6 +105,7 @@ namespace PunchIn
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Employee Biometric Login";
             this.Load += new System.EventHandler(this.frmEmployeeLogin_Load);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frmEmployeeLogin_FormClosed);
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureEditBiometric.Properties)).EndInit();
             this.ResumeLayout(false);

@@ -48,6 +48,10 @@ namespace PunchIn
             {
                 components.Dispose();
             }
+            if (disposing && (_verification != null))
+            {
+                _verification.Dispose();
+            }
             base.Dispose(disposing);
         }
 
@@ -104,6 +108,11 @@ namespace PunchIn
             {
                 _verification.StartCapture();
             }
+        }
+
+        private void frmEmployeeLogin_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            StopCapture();
         }
         #endregion Overridden Members and Event Handler
 
@@ -202,6 +211,7 @@ namespace PunchIn
                 DialogResult = DialogResult.OK;
                 pictureEditBiometric.Image = _verification.LastSampleBitmap;
                 labelControlStatus.Text = "Successfully Verified Fingerprint.";
+                Refresh();
                 System.Threading.Thread.Sleep(1000);
                 CloseForm();
             }

@@ -465,7 +465,7 @@ namespace PunchIn
                 // Form members are changed through Invoke so the change runs on the UI thread.
                 this.Invoke(new MethodInvoker(() => SetCursorWait(false)));
                 this.Invoke(new MethodInvoker(() => LockForm(true)));
-                barStatusPanel.Caption = "Could not connect to database.";
+                this.Invoke(new MethodInvoker(() => barStatusPanel.Caption = "Could not connect to database."));
 
                 // RunWorkerCompleted reads this flag. Every path here sets it, so the cast there
                 // always finds a bool.
@@ -501,7 +501,7 @@ namespace PunchIn
                 logger.SetPrompt(false, "");
                 logger.Send(ex.Source + "\n" + ex.StackTrace + "\n" + ex.Message, LogType.ERROR);
 
-                SetCursorWait(true);
+                SetCursorWait(false);
                 LockForm(true);
                 return;
             }
@@ -866,6 +866,11 @@ namespace PunchIn
                     ResetPassword(true);
                     this.Cursor = Cursors.Default;
                 }
+                else
+                {
+                    formToOpen.Dispose();
+                }
+                frm.Dispose();
             }
             else
             {
@@ -887,6 +892,8 @@ namespace PunchIn
                 {
                     XtraMessageBox.Show("Incorrect Login.", "Login", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
+                formToOpen.Dispose();
+                employeeLogin.Dispose();
             }
         }
 

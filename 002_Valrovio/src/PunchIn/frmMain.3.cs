@@ -278,9 +278,11 @@ namespace PunchIn {
                 StartCapture();
             }
             catch (FailedConnectionException) {
+                StartCapture();
                 NotifyConnectionFailed();
             }
             catch(Exception ex) {
+                StartCapture();
                 Logger.PostToWebAndEventLog(EventLogEntryType.Error, ex);
             }
         
@@ -413,6 +415,8 @@ namespace PunchIn {
             button.LookAndFeel.Painter.Border.DrawObject(info);
             info.Bounds = new Rectangle(indent, indent,width - indent * 2, height - indent *2);
             button.LookAndFeel.Painter.Button.DrawObject(info);
+            info.Cache.Dispose();
+            info.Cache.Graphics.Dispose();
 
             return image;
         }

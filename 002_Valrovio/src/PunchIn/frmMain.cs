@@ -324,6 +324,7 @@ namespace PunchIn
             }
             catch (Exception)
             {
+                cnnDataAccess.Close();
                 Cursor = Cursors.Default;
                 throw new FailedConnectionException();
             }
