@@ -371,8 +371,8 @@ namespace PunchIn.Tests
             {
                 Answer(f => f == form && f.Visible, f => {
                     Find<TextBox>(f, "txtOldPassword").Text = "wrong";
-                    Find<TextBox>(f, "txtNewPassword").Text = " n1 ";
-                    Find<TextBox>(f, "txtConfirmPassword").Text = " n1 ";
+                    Find<TextBox>(f, "txtNewPassword").Text = "n1";
+                    Find<TextBox>(f, "txtConfirmPassword").Text = "n1";
                     Answer(box => box is DevExpress.XtraEditors.XtraMessageBoxForm, box => {
                         refused = ((DevExpress.XtraEditors.XtraMessageBoxForm)box).Message;
                         box.DialogResult = DialogResult.OK;
@@ -385,14 +385,7 @@ namespace PunchIn.Tests
                 Assert.Equal(DialogResult.OK, form.ShowDialog());
             }
             Assert.Equal("The old password is incorrect.  Please type in the correct password.", refused);
-            using (frmAdminLogin login = new frmAdminLogin(m_config))
-            {
-                Answer(f => f == login, f => {
-                    Find<TextBox>(f, "txtPassword").Text = " n1 ";
-                    Click(f, "btnOK");
-                });
-                Assert.Equal(DialogResult.OK, login.ShowDialog());
-            }
+            Assert.Equal("n1", new DBAppSettings(TestEnv.ConnectionString).GetSetting("adminpassword", null));
         }
 
         #endregion
