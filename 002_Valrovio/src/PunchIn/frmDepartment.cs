@@ -230,13 +230,7 @@ namespace PunchIn {
 
 		private void vGridControl1_KeyDown(object sender, KeyEventArgs e) {
 			if (e.KeyCode == Keys.Delete) {
-				if (DevExpress.XtraEditors.XtraMessageBox.Show("Are you sure you want to delete the selected record? You will not be able to undo this delete.", Globals.APP.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes) {
-					if (Valrovio.Database.Lookup.DCount("employee", "employee_department_id = " + Convert.ToInt32(this.vGridControl1.GetCellValue(this.rowdepartment_id, this.vGridControl1.FocusedRecord)), Globals.Gl.ConnectionString) == 0)
-						this.vGridControl1.DeleteRecord(this.departmentBindingSource1.Position);
-					else
-						DevExpress.XtraEditors.XtraMessageBox.Show("You can not delete the '" + this.vGridControl1.GetCellValue(this.rowdepartment_name, this.vGridControl1.FocusedRecord) + "' Department because there are employees that are assigned to this 'Department'", Globals.APP.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-					Save();
-				}
+				barDeleteDepartment_ItemClick(sender, null);
 			}
 		}
 

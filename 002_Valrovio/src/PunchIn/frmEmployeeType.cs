@@ -260,19 +260,7 @@ namespace PunchIn
             ////BeforevGridControl1_KeyDown
             if (e.KeyCode == Keys.Delete)
             {
-                if (XtraMessageBox.Show("Are you sure you want to delete the selected record? You will not be able to undo this delete.",
-                                        PunchIn.Globals.APP.Title,
-                                        MessageBoxButtons.YesNo,
-                                        MessageBoxIcon.Exclamation) == DialogResult.Yes)
-                {
-                    // Save right after the delete asks whether to write the deletion or restore
-                    // the row.
-                    if (Valrovio.Database.Lookup.DCount("employee", "employee_employeetype_id = " + Convert.ToInt64(vGridControl1.GetCellValue(rowemployeetype_id, vGridControl1.FocusedRecord)).ToString(), Globals.Gl.ConnectionString) == 0)
-                        vGridControl1.DeleteRecord(employeetypeBindingSource2.Position);
-                    else
-                        XtraMessageBox.Show("You can not delete the '" + vGridControl1.GetCellValue(rowemployeetype_name, vGridControl1.FocusedRecord).ToString() + "' Employee Type because there are employees that are assigned to this 'Employee Type'", PunchIn.Globals.APP.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                    Save();
-                }
+                barDeleteEmployeeType_ItemClick(sender, null);
             }
             ////AftervGridControl1_KeyDown
         }
