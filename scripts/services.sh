@@ -38,9 +38,9 @@ services_start() {
     $as "$PG_BIN/initdb" -D "$RUN/pg" -A trust -U postgres >/dev/null
     $as "$PG_BIN/pg_ctl" -D "$RUN/pg" -o "-p $PUNCHIN_PG_PORT -k $RUN -c listen_addresses=127.0.0.1" -l "$RUN/pg.log" -w start >/dev/null
     "$PG_BIN/createdb" -h 127.0.0.1 -p $PUNCHIN_PG_PORT -U postgres punchin
-    if [ -f "$ROOT/002_Valrovio/src/PunchIn/Database/schema.sql" ]; then
+    if [ -f "$ROOT/src/PunchIn/Database/schema.sql" ]; then
         "$PG_BIN/psql" -q -h 127.0.0.1 -p $PUNCHIN_PG_PORT -U postgres -d punchin -v ON_ERROR_STOP=1 \
-            -f "$ROOT/002_Valrovio/src/PunchIn/Database/schema.sql" >"$RUN/schema.log" 2>&1 || cat "$RUN/schema.log" >&2
+            -f "$ROOT/src/PunchIn/Database/schema.sql" >"$RUN/schema.log" 2>&1 || cat "$RUN/schema.log" >&2
     fi
     mono "$ROOT/stubs/SqlServer/bin/Debug/SqlServer.exe" $PUNCHIN_SQL_PORT "Host=127.0.0.1;Port=$PUNCHIN_PG_PORT;Username=postgres" >"$RUN/sqlserver.log" 2>&1 &
     echo $! > "$RUN/sqlserver.pid"

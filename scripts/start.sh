@@ -9,7 +9,7 @@ dotnet build PunchIn.sln -c Debug -nologo -v q >"$RUN.build.log" 2>&1 || { grep 
 services_start
 trap services_stop EXIT
 if [ -n "${DISPLAY:-}" ]; then
-    mono 002_Valrovio/src/PunchIn/bin/Debug/PunchIn.exe
+    mono src/PunchIn/bin/Debug/PunchIn.exe
 else
-    xvfb-run -a -s "-screen 0 1280x1024x24" mono 002_Valrovio/src/PunchIn/bin/Debug/PunchIn.exe
+    xvfb-run -a -s "-screen 0 1280x1024x24" mono src/PunchIn/bin/Debug/PunchIn.exe
 fi
