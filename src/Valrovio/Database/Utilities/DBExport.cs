@@ -13,7 +13,7 @@ namespace Valrovio.Database.Utilities
 		{}
 
 
-		public static void ExportDataTableToFile(DataTable DataTable, string FilePath, string DelimeterCharacter, string QualifierCharacter)
+		public static void ExportDataTableToFile(DataTable DataTable, string FilePath, string DelimiterCharacter, string QualifierCharacter)
 		{
 			StreamWriter sw = File.CreateText(FilePath);
 			
@@ -21,7 +21,7 @@ namespace Valrovio.Database.Utilities
 			{
 				sw.Write(dc.Caption);
 				if(DataTable.Columns.IndexOf(dc) < DataTable.Columns.Count-1)
-					sw.Write(DelimeterCharacter);
+					sw.Write(DelimiterCharacter);
 			}
 			sw.Write("\r\n");
 
@@ -32,7 +32,7 @@ namespace Valrovio.Database.Utilities
 					sw.Write(QualifierCharacter + (String.IsNullOrEmpty(QualifierCharacter) ? dr[dc].ToString() : dr[dc].ToString().Replace(QualifierCharacter, QualifierCharacter + QualifierCharacter)) + QualifierCharacter);
 					if(DataTable.Columns.IndexOf(dc) < DataTable.Columns.Count-1)
 					{
-						sw.Write(DelimeterCharacter);
+						sw.Write(DelimiterCharacter);
 					}
 				}
 				sw.Write("\r\n");
@@ -40,7 +40,7 @@ namespace Valrovio.Database.Utilities
 			sw.Close();
 		}
 
-		public static void ExportDataTableToFile(DataTable DataTable, string FilePath, string DelimeterCharacter, string[] Columns)
+		public static void ExportDataTableToFile(DataTable DataTable, string FilePath, string DelimiterCharacter, string[] Columns)
 		{
 			StreamWriter sw = File.CreateText(FilePath);
 			
@@ -50,7 +50,7 @@ namespace Valrovio.Database.Utilities
 				sw.Write(DataTable.Columns[s].Caption);
 				if(i < Columns.Length-1)
 				{
-					sw.Write(DelimeterCharacter);
+					sw.Write(DelimiterCharacter);
 				}
 				i++;
 			}
@@ -64,7 +64,7 @@ namespace Valrovio.Database.Utilities
 					sw.Write(dr[s]);
 					if(i < Columns.Length-1)
 					{
-						sw.Write(DelimeterCharacter);
+						sw.Write(DelimiterCharacter);
 					}
 					i++;
 				}
