@@ -98,9 +98,9 @@ namespace Valrovio.Email
         {
             TcpClient objTCPClient;
             NetworkStream objNSStream;
-            string strRcpt;
+            string strCommand;
             string strLF;
-            byte[] b;
+            byte[] bytes;
 
             // connect to the server through port 25
             objTCPClient = new TcpClient(m_strServerName, 25);
@@ -115,35 +115,35 @@ namespace Valrovio.Email
                 StreamReader clientStatusCheck = new StreamReader(objTCPClient.GetStream());
                 clientStatusCheck.ReadLine();
 
-                strRcpt = "HELO server " + strLF;
-                b = Encoding.ASCII.GetBytes(strRcpt.ToCharArray());
-                objNSStream.Write(b, 0, b.Length);
+                strCommand = "HELO server " + strLF;
+                bytes = Encoding.ASCII.GetBytes(strCommand.ToCharArray());
+                objNSStream.Write(bytes, 0, bytes.Length);
                 clientStatusCheck.ReadLine();
 
-                strRcpt = "MAIL FROM: <" + m_strMailFrom + ">" + strLF;
-                b = Encoding.ASCII.GetBytes(strRcpt.ToCharArray());
-                objNSStream.Write(b, 0, b.Length);
+                strCommand = "MAIL FROM: <" + m_strMailFrom + ">" + strLF;
+                bytes = Encoding.ASCII.GetBytes(strCommand.ToCharArray());
+                objNSStream.Write(bytes, 0, bytes.Length);
                 clientStatusCheck.ReadLine();
 
-                strRcpt = "RCPT TO: <" + m_strRcptTo + ">" + strLF;
-                b = Encoding.ASCII.GetBytes(strRcpt.ToCharArray());
-                objNSStream.Write(b, 0, b.Length);
+                strCommand = "RCPT TO: <" + m_strRcptTo + ">" + strLF;
+                bytes = Encoding.ASCII.GetBytes(strCommand.ToCharArray());
+                objNSStream.Write(bytes, 0, bytes.Length);
                 clientStatusCheck.ReadLine();
 
 
-                strRcpt = "DATA " + strLF;
-                b = Encoding.ASCII.GetBytes(strRcpt.ToCharArray());
-                objNSStream.Write(b, 0, b.Length);
+                strCommand = "DATA " + strLF;
+                bytes = Encoding.ASCII.GetBytes(strCommand.ToCharArray());
+                objNSStream.Write(bytes, 0, bytes.Length);
                 clientStatusCheck.ReadLine();
 
-                strRcpt = "SUBJECT: " + m_strSubject + strLF + "TO:" + m_strRcptTo + strLF + ("\n" + m_strData).Replace("\n.", "\n..").Substring(1) + strLF + "." + strLF;
-                b = Encoding.ASCII.GetBytes(strRcpt.ToCharArray());
-                objNSStream.Write(b, 0, b.Length);
+                strCommand = "SUBJECT: " + m_strSubject + strLF + "TO:" + m_strRcptTo + strLF + ("\n" + m_strData).Replace("\n.", "\n..").Substring(1) + strLF + "." + strLF;
+                bytes = Encoding.ASCII.GetBytes(strCommand.ToCharArray());
+                objNSStream.Write(bytes, 0, bytes.Length);
                 clientStatusCheck.ReadLine();
 
-                strRcpt = "QUIT " + strLF;
-                b = Encoding.ASCII.GetBytes(strRcpt.ToCharArray());
-                objNSStream.Write(b, 0, b.Length);
+                strCommand = "QUIT " + strLF;
+                bytes = Encoding.ASCII.GetBytes(strCommand.ToCharArray());
+                objNSStream.Write(bytes, 0, bytes.Length);
                 clientStatusCheck.ReadLine();
 
                 objNSStream.Close();
