@@ -54,7 +54,7 @@ namespace Valrovio.Configuration
 			string strRetVal = strDefault;
 
 			sqlCmd = new SqlCommand("SELECT configuration_configurationvalue FROM configuration where configuration_configurationkey = @key", sqlConn);
-			sqlCmd.Parameters.AddWithValue("@key", (object)strKey ?? string.Empty);
+			sqlCmd.Parameters.AddWithValue("@key", strKey ?? string.Empty);
 
 			try
 			{
@@ -105,7 +105,7 @@ namespace Valrovio.Configuration
 			bool bReturnOperation = false;
 
 			sqlCmd = new SqlCommand("SELECT configuration_configurationvalue FROM configuration where configuration_configurationkey = @key", sqlConn);
-			sqlCmd.Parameters.AddWithValue("@key", (object)strKey ?? string.Empty);
+			sqlCmd.Parameters.AddWithValue("@key", strKey ?? string.Empty);
 
 			try
 			{
@@ -126,8 +126,8 @@ namespace Valrovio.Configuration
 					sqlConn.Close();
 					sqlConn.Open();
 					sqlCmd = new SqlCommand("UPDATE configuration SET configuration_configurationvalue = @value WHERE configuration_configurationkey = @key", sqlConn);
-					sqlCmd.Parameters.AddWithValue("@value", (object)strVal ?? string.Empty);
-					sqlCmd.Parameters.AddWithValue("@key", (object)strKey ?? string.Empty);
+					sqlCmd.Parameters.AddWithValue("@value", strVal ?? string.Empty);
+					sqlCmd.Parameters.AddWithValue("@key", strKey ?? string.Empty);
 					bReturnOperation = (sqlCmd.ExecuteNonQuery() > 0);
 				}
 				// Record does not exist so insert
@@ -136,8 +136,8 @@ namespace Valrovio.Configuration
 					sqlConn.Close();
 					sqlConn.Open();
 					sqlCmd = new SqlCommand("INSERT INTO configuration( configuration_configurationkey, configuration_configurationvalue) VALUES (@key, @value)", sqlConn);
-					sqlCmd.Parameters.AddWithValue("@key", (object)strKey ?? string.Empty);
-					sqlCmd.Parameters.AddWithValue("@value", (object)strVal ?? string.Empty);
+					sqlCmd.Parameters.AddWithValue("@key", strKey ?? string.Empty);
+					sqlCmd.Parameters.AddWithValue("@value", strVal ?? string.Empty);
                     bReturnOperation = (sqlCmd.ExecuteNonQuery() > 0);
 				}
 
@@ -169,7 +169,7 @@ namespace Valrovio.Configuration
 			bool bReturn = false;
 
 			sqlCmd = new SqlCommand("DELETE FROM configuration where configuration_configurationkey = @key", sqlConn);
-			sqlCmd.Parameters.AddWithValue("@key", (object)strKey ?? string.Empty);
+			sqlCmd.Parameters.AddWithValue("@key", strKey ?? string.Empty);
 
 			try
 			{

@@ -10,7 +10,7 @@ namespace Valrovio.Network
     {
         public static string getFullIpByNumeric(Byte bOne, Byte bTwo, Byte bThree, Byte bFour)
         {
-            if (bOne > (Byte)255 || bTwo > (Byte)255 || bThree > (Byte)255 || bFour > (Byte)255)
+            if (bOne > 255 || bTwo > 255 || bThree > 255 || bFour > 255)
                 return null;
             else
                 return bOne.ToString() + "." + bTwo.ToString() + "." + bThree.ToString() + "." + bFour.ToString();
