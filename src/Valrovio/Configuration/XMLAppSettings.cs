@@ -57,22 +57,22 @@ namespace Valrovio.Configuration
 			{
 
 				// Create the configuration xml file
-				StreamWriter fr = new StreamWriter(File.Open(m_strConfigPath, System.IO.FileMode.Create));
+				StreamWriter sw = new StreamWriter(File.Open(m_strConfigPath, System.IO.FileMode.Create));
 
 				// Add <xml> tag
-				fr.WriteLine("<?xml version=\"1.0\" encoding=\"utf-8\"?>");
+				sw.WriteLine("<?xml version=\"1.0\" encoding=\"utf-8\"?>");
 
 				// Add <configuration> tag
-				fr.WriteLine("<configuration>");
+				sw.WriteLine("<configuration>");
 
 				// Add <appSettings> tag
-				fr.WriteLine("  <appSettings>");
-				fr.WriteLine("  </appSettings>");
+				sw.WriteLine("  <appSettings>");
+				sw.WriteLine("  </appSettings>");
 
 				// Close <configuration> tag
-				fr.WriteLine("</configuration>");
+				sw.WriteLine("</configuration>");
 
-				fr.Close();
+				sw.Close();
 
 			} // End checking config file 
 

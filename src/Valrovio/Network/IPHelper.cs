@@ -33,10 +33,10 @@ namespace Valrovio.Network
     {
         public static string getLocalMachineFirstIP()
         {
-            Byte[] convert = DnsHelper.getIPAddress(Environment.MachineName);
-            if (convert == null)
+            Byte[] address = DnsHelper.getIPAddress(Environment.MachineName);
+            if (address == null)
                 return null;
-            return IPHelper.getFullIpByNumeric(convert[0], convert[1], convert[2], convert[3]);
+            return IPHelper.getFullIpByNumeric(address[0], address[1], address[2], address[3]);
         }
 
         public static string getHostByIp(string strIPString)
