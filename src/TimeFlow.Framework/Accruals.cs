@@ -326,13 +326,13 @@ namespace TimeFlow.Framework
 
 				double preservestartafterdays = startafter;
 				bool firstaccrualdone = false;
-				System.DateTime dt1stVacationAccrual;
+				System.DateTime dt1stSickLeaveAccrual;
 
 				if (sqlDataReader["employee_sickleavelastaccruedon"] == System.DBNull.Value)
 				{
 					//start after date days
 					preservestartafterdays = startafter;
-					dt1stVacationAccrual = last.AddDays(1).AddDays(preservestartafterdays);
+					dt1stSickLeaveAccrual = last.AddDays(1).AddDays(preservestartafterdays);
 					firstaccrualdone = false;
 
 				}
@@ -341,7 +341,7 @@ namespace TimeFlow.Framework
 					//continue to process
 					last = (System.DateTime)sqlDataReader["employee_sickleavelastaccruedon"];
 					preservestartafterdays = 0;
-					dt1stVacationAccrual = last.AddDays(everydays);
+					dt1stSickLeaveAccrual = last.AddDays(everydays);
 					firstaccrualdone = true;
 
 				}
@@ -361,15 +361,15 @@ namespace TimeFlow.Framework
 						last = calculationtodate;
 						firstaccrualdone = true;
 						performupdate = true;
-						dt1stVacationAccrual = last.AddDays(everydays);
+						dt1stSickLeaveAccrual = last.AddDays(everydays);
 					}
 					else
 					{
 						//regular sick leave accruals update
-						if (dt1stVacationAccrual.Date == calculationtodate.Date)
+						if (dt1stSickLeaveAccrual.Date == calculationtodate.Date)
 						{
 							currentbalance += accruals;
-							dt1stVacationAccrual = dt1stVacationAccrual.AddDays(everydays);
+							dt1stSickLeaveAccrual = dt1stSickLeaveAccrual.AddDays(everydays);
 							last = calculationtodate;
 							performupdate = true;
 						}
@@ -441,7 +441,7 @@ namespace TimeFlow.Framework
 			try
 			{
 				//get holiday accrual values
-				bool accruevacation = (bool)sqlDataReader["employeetype_accrueholidays"];
+				bool accrueholidays = (bool)sqlDataReader["employeetype_accrueholidays"];
 				string accrualresetperiod = (string)sqlDataReader["employeetype_holidaysresetaccrual"];
 				double startafter = (double)sqlDataReader["employeetype_holidaysstartafter"];
 				double accruals = (double)sqlDataReader["employeetype_holidaysdaystoaccrue"];
@@ -452,7 +452,7 @@ namespace TimeFlow.Framework
 				double accruelimit = (double)sqlDataReader["employeetype_holidaysaccruelimit"];
 
 				// No hire date or accrual turned off leaves the holiday columns untouched.
-				if (accruevacation == false || (sqlDataReader["employee_employeedatehired"] == System.DBNull.Value))
+				if (accrueholidays == false || (sqlDataReader["employee_employeedatehired"] == System.DBNull.Value))
 				{
 					return 0;
 				}
@@ -478,13 +478,13 @@ namespace TimeFlow.Framework
 
 				double preservestartafterdays = startafter;
 				bool firstaccrualdone = false;
-				System.DateTime dt1stVacationAccrual;
+				System.DateTime dt1stHolidayAccrual;
 
 				if (sqlDataReader["employee_holidayslastaccruedon"] == System.DBNull.Value)
 				{
 					//start after date days
 					preservestartafterdays = startafter;
-					dt1stVacationAccrual = last.AddDays(1).AddDays(preservestartafterdays);
+					dt1stHolidayAccrual = last.AddDays(1).AddDays(preservestartafterdays);
 					firstaccrualdone = false;
 				}
 				else
@@ -492,7 +492,7 @@ namespace TimeFlow.Framework
 					//continue to process
 					last = (System.DateTime)sqlDataReader["employee_holidayslastaccruedon"];
 					preservestartafterdays = 0;
-					dt1stVacationAccrual = last.AddDays(everydays);
+					dt1stHolidayAccrual = last.AddDays(everydays);
 					firstaccrualdone = true;
 				}
 
@@ -511,15 +511,15 @@ namespace TimeFlow.Framework
 						last = calculationtodate;
 						firstaccrualdone = true;
 						performupdate = true;
-						dt1stVacationAccrual = last.AddDays(everydays);
+						dt1stHolidayAccrual = last.AddDays(everydays);
 					}
 					else
 					{
 						//regular holiday accruals update
-						if (dt1stVacationAccrual.Date == calculationtodate.Date)
+						if (dt1stHolidayAccrual.Date == calculationtodate.Date)
 						{
 							currentbalance += accruals;
-							dt1stVacationAccrual = dt1stVacationAccrual.AddDays(everydays);
+							dt1stHolidayAccrual = dt1stHolidayAccrual.AddDays(everydays);
 							last = calculationtodate;
 							performupdate = true;
 						}
