@@ -108,11 +108,11 @@ namespace Valrovio.Biometric
             this._lastSample = Sample.Bytes;
 
             DPFP.Processing.FeatureExtraction Extractor = new DPFP.Processing.FeatureExtraction();
-            DPFP.Capture.CaptureFeedback rs = DPFP.Capture.CaptureFeedback.None;
+            DPFP.Capture.CaptureFeedback feedback = DPFP.Capture.CaptureFeedback.None;
             DPFP.FeatureSet Features = new DPFP.FeatureSet();
 
-            Extractor.CreateFeatureSet(Sample, DPFP.Processing.DataPurpose.Enrollment, ref rs, ref Features);
-            if (Features != null && rs == DPFP.Capture.CaptureFeedback.Good)
+            Extractor.CreateFeatureSet(Sample, DPFP.Processing.DataPurpose.Enrollment, ref feedback, ref Features);
+            if (Features != null && feedback == DPFP.Capture.CaptureFeedback.Good)
             {
                 try
                 {
