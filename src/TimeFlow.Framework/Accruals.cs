@@ -2,7 +2,6 @@ using System.Data.SqlClient;
 using System;
 using Valrovio.Database;
 using Valrovio.Framework.Helper.DateTimeHelper.TimeZoneHelper;
-using Valrovio.Framework;
 
 namespace TimeFlow.Framework
 {

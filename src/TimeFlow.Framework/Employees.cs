@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using Valrovio.Database;
-using Valrovio.Framework.Helper;
 using Valrovio.Framework.Helper.DateTimeHelper.TimeZoneHelper;
 
 

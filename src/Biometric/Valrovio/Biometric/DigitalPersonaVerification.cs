@@ -1,9 +1,7 @@
-using Valrovio.Biometric;
 using Valrovio.Framework;
 using DPFP;
 using DPFP.Capture;
 using DPFP.Processing;
-using DPFP.Verification;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -1,17 +1,13 @@
 using System;
 using System.ComponentModel;
 using System.Diagnostics;
-using System.Drawing;
 using System.IO;
-using System.IO.Compression;
 using System.Net;
 using System.Threading;
 using System.Windows.Forms;
 using Valrovio.Framework.Diagnostics;
 using Valrovio.Framework.Helper;
-using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Controls;
 using DevExpress.Skins;
 using DevExpress.LookAndFeel;
 using Valrovio.Framework.Processes;
