@@ -364,7 +364,7 @@ namespace PunchIn.Tests
             {
                 RibbonGalleryBarItem skins = p.Field<RibbonGalleryBarItem>("rgbiSkins");
                 GalleryItem item = skins.Gallery.Groups[0].Items.First(i => i.Caption == "Valrovio Black");
-                typeof(frmMain).GetMethod("ribbonGalleryBarItem1_Gallery_ItemClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                typeof(frmMain).GetMethod("rgbiSkins_Gallery_ItemClick", BindingFlags.NonPublic | BindingFlags.Instance)
                     .Invoke(m, new object[] { skins.Gallery, new GalleryItemClickEventArgs(skins.Gallery, item) });
                 m.Close();
                 return 0;

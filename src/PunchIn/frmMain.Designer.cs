@@ -321,7 +321,7 @@ namespace PunchIn
             this.barRequestVacation.Caption = "Request Vacation";
             this.barRequestVacation.Id = 4;
             this.barRequestVacation.Name = "barRequestVacation";
-            this.barRequestVacation.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barRequestvacation_ItemClick);
+            this.barRequestVacation.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barRequestVacation_ItemClick);
             // 
             // barRequestSick
             // 
@@ -370,7 +370,7 @@ namespace PunchIn
             this.barEmployeeForm.Caption = "Employees";
             this.barEmployeeForm.Id = 11;
             this.barEmployeeForm.Name = "barEmployeeForm";
-            this.barEmployeeForm.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnEmployeeForm_ItemClick);
+            this.barEmployeeForm.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barEmployeeForm_ItemClick);
             // 
             // barEmployeeType
             // 
@@ -384,7 +384,7 @@ namespace PunchIn
             this.barSickDays.Caption = "Vacation && Sick Days";
             this.barSickDays.Id = 13;
             this.barSickDays.Name = "barSickDays";
-            this.barSickDays.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barVacation_ItemClick);
+            this.barSickDays.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barSickDays_ItemClick);
             // 
             // barDepartments
             // 
@@ -504,8 +504,8 @@ namespace PunchIn
             this.rgbiSkins.Name = "rgbiSkins";
             this.rgbiSkins.Gallery.ColumnCount = 4;
             this.rgbiSkins.Gallery.ImageSize = new System.Drawing.Size(32, 17);
-            this.rgbiSkins.Gallery.InitDropDownGallery += new DevExpress.XtraBars.Ribbon.InplaceGalleryEventHandler(this.ribbonGalleryBarItem1_Gallery_InitDropDownGallery);
-            this.rgbiSkins.Gallery.ItemClick += new DevExpress.XtraBars.Ribbon.GalleryItemClickEventHandler(this.ribbonGalleryBarItem1_Gallery_ItemClick);
+            this.rgbiSkins.Gallery.InitDropDownGallery += new DevExpress.XtraBars.Ribbon.InplaceGalleryEventHandler(this.rgbiSkins_Gallery_InitDropDownGallery);
+            this.rgbiSkins.Gallery.ItemClick += new DevExpress.XtraBars.Ribbon.GalleryItemClickEventHandler(this.rgbiSkins_Gallery_ItemClick);
             // 
             // iPaintStyle
             // 
@@ -844,7 +844,7 @@ namespace PunchIn
             this.gridLookUpEditUsername.Properties.View = this.gridLookUpEditEmployee;
             this.gridLookUpEditUsername.Size = new System.Drawing.Size(266, 26);
             this.gridLookUpEditUsername.TabIndex = 1;
-            this.gridLookUpEditUsername.EditValueChanged += new System.EventHandler(this.gridLookUpEmployee_EditValueChanged);
+            this.gridLookUpEditUsername.EditValueChanged += new System.EventHandler(this.gridLookUpEditUsername_EditValueChanged);
             // 
             // employeeBindingSource
             // 

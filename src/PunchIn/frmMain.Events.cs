@@ -76,7 +76,7 @@ namespace PunchIn {
             }
         }
 
-        private void barVacation_ItemClick(object sender, ItemClickEventArgs e) {
+        private void barSickDays_ItemClick(object sender, ItemClickEventArgs e) {
             frmEmployeeType frmEmpType = new frmEmployeeType();
             frmEmpType.Show();
         }
@@ -120,7 +120,7 @@ namespace PunchIn {
         private void ribbon_TabIndexChanged(object sender, EventArgs e) {
         }
 
-        private void gridLookUpEmployee_EditValueChanged(object sender, EventArgs e) {
+        private void gridLookUpEditUsername_EditValueChanged(object sender, EventArgs e) {
             UpdateEmployeeStatus();
         }
         private void toolStripMenuAbout_Click(object sender, EventArgs e) {
@@ -233,7 +233,7 @@ namespace PunchIn {
             UpdateCurrentEmployeeCheckInOut();
         }
 
-        private void barRequestvacation_ItemClick(object sender, ItemClickEventArgs e) {
+        private void barRequestVacation_ItemClick(object sender, ItemClickEventArgs e) {
             ShowTimeOffLeaveForm("Vacation");
         }
 
@@ -261,7 +261,7 @@ namespace PunchIn {
             }
         }
 
-        private void btnEmployeeForm_ItemClick(object sender, ItemClickEventArgs e) {
+        private void barEmployeeForm_ItemClick(object sender, ItemClickEventArgs e) {
             
             try {
 
@@ -421,7 +421,7 @@ namespace PunchIn {
             return image;
         }
 
-        private void ribbonGalleryBarItem1_Gallery_InitDropDownGallery(object sender, InplaceGalleryEventArgs e) {
+        private void rgbiSkins_Gallery_InitDropDownGallery(object sender, InplaceGalleryEventArgs e) {
             e.PopupGallery.CreateFrom(rgbiSkins.Gallery);
             ( (DevExpress.XtraBars.Ribbon.Gallery.StandaloneGallery)e.PopupGallery).AllowFilter = false;
             e.PopupGallery.ShowItemText = true;
@@ -434,7 +434,7 @@ namespace PunchIn {
             e.PopupGallery.ImageSize = new Size(70, 36);
         }
 
-        private void ribbonGalleryBarItem1_Gallery_ItemClick(object sender, GalleryItemClickEventArgs e) {
+        private void rgbiSkins_Gallery_ItemClick(object sender, GalleryItemClickEventArgs e) {
             if (skinnames.Contains(e.Item.Caption)) {
                 DevExpress.LookAndFeel.UserLookAndFeel.Default.SetSkinStyle(skinnames[e.Item.Caption].ToString());
             }
