@@ -76,7 +76,7 @@ namespace PunchIn
                     UpdateCheckInOut(nEmployeeId);
                     XtraMessageBox.Show("Warning!! You have already checked '" + strStatus + "' on another computer.\nYour status will now be updated automatically.", "Status change warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
-                    return false; ;
+                    return false;
                 }
                 else if (strStatus == "Vacation")
                 {
@@ -84,7 +84,7 @@ namespace PunchIn
                     this.Cursor = Cursors.Default;
                     XtraMessageBox.Show("The current user is on vacation.\nYour status will now be updated automatically.", "Status change warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
-                    return false; ;
+                    return false;
                 }
                 else if (strStatus == "Holiday")
                 {
@@ -92,7 +92,7 @@ namespace PunchIn
                     this.Cursor = Cursors.Default;
                     XtraMessageBox.Show("The current user is on holiday.\nYour status will now be updated automatically.", "Status change warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
-                    return false; ;
+                    return false;
                 }
                 else if (strStatus == "Sick")
                 {
@@ -100,7 +100,7 @@ namespace PunchIn
                     this.Cursor = Cursors.Default;
                     XtraMessageBox.Show("The current user is on sick leave.\nYour status will now be updated automatically.", "Status change warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
-                    return false; ;
+                    return false;
                 }
 
                 // The password is checked only after the status checks, so an employee on leave
@@ -218,12 +218,12 @@ namespace PunchIn
         // Method to punch in/out
         DateTime PunchInOut(int nEmployeeid, string strTimesheetinout)
         {
-            double time1;
+            double dUtcOffset;
             DateTime dtCurrentTime = new DateTime();
 
             // dtCurrentTime is written by this call through ref. That value, not the local clock,
             // becomes the stored punch time and the return value.
-            time1 = TimeFlow.Framework.Employees.GetEmployeeUTCOffsetByCurrentServerUTCDateTime(nEmployeeid, Globals.Gl.ConnectionString, ref dtCurrentTime);
+            dUtcOffset = TimeFlow.Framework.Employees.GetEmployeeUTCOffsetByCurrentServerUTCDateTime(nEmployeeid, Globals.Gl.ConnectionString, ref dtCurrentTime);
 
             string strSQL;
 
@@ -236,7 +236,6 @@ namespace PunchIn
             //
             // Get the IP address of the machine that's referencing our service
             //
-            Valrovio.Network.DnsHelper dns = new Valrovio.Network.DnsHelper();
             // Only the first four bytes are read. The returned array must hold at least four, or
             // an IndexOutOfRangeException is thrown before any SQL runs.
             byte[] ipvalues = Valrovio.Network.DnsHelper.getIPAddress(strSource);
@@ -278,7 +277,7 @@ namespace PunchIn
             // DBNull.Value sends SQL NULL instead.
             csCommand.Parameters.AddWithValue("@computer", (object)strSource ?? DBNull.Value);
             csCommand.Parameters.AddWithValue("@ipAddress", (object)strIPAddress ?? DBNull.Value);
-            csCommand.Parameters.AddWithValue("@utcOffset", time1);
+            csCommand.Parameters.AddWithValue("@utcOffset", dUtcOffset);
 
             try
             {
@@ -839,7 +838,7 @@ namespace PunchIn
         {
             // biometric implementation
             Valrovio.VisualFramework.Forms.Abstract.IFormRequiringUserLogin<int>
-                   login_handlingform = (Valrovio.VisualFramework.Forms.Abstract.IFormRequiringUserLogin<int>)(Form)formToOpen;
+                   login_handlingform = (Valrovio.VisualFramework.Forms.Abstract.IFormRequiringUserLogin<int>)formToOpen;
 
             if (IsInBiometricMode)
             {

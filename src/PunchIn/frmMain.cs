@@ -500,8 +500,8 @@ namespace PunchIn
             {
                 // report framework version only if configuration mode is on
                 if (dbappsettings.GetSetting("ConfigurationOn", "false") != "true") return;
-                string frameworsList = string.Join(",", Valrovio.Framework.Platform.FrameworkVersionDetection.InstalledFrameworkVersionsAndServicePacksList);
-                dbappsettings.SaveSetting("FrameworkVersions" + ":" + Valrovio.Registration.Device.GenerateLocalDevice(), frameworsList);
+                string frameworksList = string.Join(",", Valrovio.Framework.Platform.FrameworkVersionDetection.InstalledFrameworkVersionsAndServicePacksList);
+                dbappsettings.SaveSetting("FrameworkVersions" + ":" + Valrovio.Registration.Device.GenerateLocalDevice(), frameworksList);
                 string osversion = Environment.OSVersion.VersionString + " " + (PlatformArchitecture.Is64BitOperatingSystem ? "x64" : "x86");
                 dbappsettings.SaveSetting("OSVersions" + ":" + Valrovio.Registration.Device.GenerateLocalDevice(), osversion);
             }
