@@ -104,8 +104,8 @@ namespace PunchIn
             this.Name = "frmEmployeeBiometricLogin";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Employee Biometric Login";
-            this.Load += new System.EventHandler(this.frmEmployeeLogin_Load);
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frmEmployeeLogin_FormClosed);
+            this.Load += new System.EventHandler(this.frmEmployeeBiometricLogin_Load);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frmEmployeeBiometricLogin_FormClosed);
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureEditBiometric.Properties)).EndInit();
             this.ResumeLayout(false);

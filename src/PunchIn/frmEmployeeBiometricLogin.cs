@@ -102,7 +102,7 @@ namespace PunchIn
             CloseForm();
         }
 
-        private void frmEmployeeLogin_Load(object sender, EventArgs e)
+        private void frmEmployeeBiometricLogin_Load(object sender, EventArgs e)
         {
             if (_verification != null)
             {
@@ -110,7 +110,7 @@ namespace PunchIn
             }
         }
 
-        private void frmEmployeeLogin_FormClosed(object sender, FormClosedEventArgs e)
+        private void frmEmployeeBiometricLogin_FormClosed(object sender, FormClosedEventArgs e)
         {
             StopCapture();
         }
