@@ -162,12 +162,12 @@ namespace PunchIn {
 			Hashtable myValidationRules = new Hashtable();
 			myValidationRules.Add("department_name", new String[]{ @".+", "Department Name can not be empty" });
 
-			VGridControl mV;
-			mV = (VGridControl)sender;
-			if (myValidationRules.ContainsKey(mV.FocusedRow.Properties.FieldName)) {
-				Regex myReg = new Regex(((string[])myValidationRules[mV.FocusedRow.Properties.FieldName]).GetValue(0).ToString());
+			VGridControl vGrid;
+			vGrid = (VGridControl)sender;
+			if (myValidationRules.ContainsKey(vGrid.FocusedRow.Properties.FieldName)) {
+				Regex myReg = new Regex(((string[])myValidationRules[vGrid.FocusedRow.Properties.FieldName]).GetValue(0).ToString());
 				if (!myReg.IsMatch(e.Value.ToString())) {
-					e.ErrorText = ((string[])myValidationRules[mV.FocusedRow.Properties.FieldName]).GetValue(1).ToString();
+					e.ErrorText = ((string[])myValidationRules[vGrid.FocusedRow.Properties.FieldName]).GetValue(1).ToString();
 					e.Valid = false;
 				}
 			}
@@ -184,13 +184,13 @@ namespace PunchIn {
 
 				foreach (String fname in myValidationRules.Keys) {
 
-					BaseRow r = vGridControl1.GetRowByFieldName(fname);  // the row that's being validated 
+					BaseRow row = vGridControl1.GetRowByFieldName(fname);  // the row that's being validated 
 					Regex validator = new Regex(((string[])myValidationRules[fname]).GetValue(0).ToString());
-					object value = vGridControl1.GetCellValue(r, e.RecordIndex);
+					object value = vGridControl1.GetCellValue(row, e.RecordIndex);
 					if (!validator.IsMatch(value.ToString())) {
 						string errorText = ((string[])myValidationRules[fname]).GetValue(1).ToString();
 						e.Valid = false;
-						vGridControl1.SetRowError(r.Properties, errorText);
+						vGridControl1.SetRowError(row.Properties, errorText);
 						e.ErrorText = "Some fields are either missing or invalid.";
 					}
 				}
@@ -222,9 +222,9 @@ namespace PunchIn {
 			// name row, the only field with a rule.
 			e.ExceptionMode = DevExpress.XtraEditors.Controls.ExceptionMode.DisplayError;
 			// Set focus to the invalid row.
-			BaseRow firstNameRow = vGridControl1.GetRowByFieldName("department_name");
+			BaseRow nameRow = vGridControl1.GetRowByFieldName("department_name");
 			vGridControl1.FocusedRecord = e.RecordIndex;
-			vGridControl1.FocusedRow = firstNameRow;
+			vGridControl1.FocusedRow = nameRow;
 
 		}
 
