@@ -761,7 +761,7 @@ namespace PunchIn
 
                 foreach (string key in validation.Keys)
                 {
-                    BaseRow currentRow = (DevExpress.XtraVerticalGrid.Rows.BaseRow)vGridControl1.GetRowByFieldName(key);
+                    BaseRow currentRow = vGridControl1.GetRowByFieldName(key);
 
                     // Run the regular expression validation on the selected field
                     Regex CheckExpression = new Regex((string)((string[])(validation[key])).GetValue(0));
