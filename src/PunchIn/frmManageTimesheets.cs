@@ -50,7 +50,7 @@ public class frmManageTimesheets : DevExpress.XtraBars.Ribbon.RibbonForm
 
     private bool newrowposted;
 
-    private string m_enumSatus = "ShowAll";
+    private string m_enumStatus = "ShowAll";
 
     private int _previousrowhandle;
 
@@ -225,7 +225,7 @@ public class frmManageTimesheets : DevExpress.XtraBars.Ribbon.RibbonForm
 
         // The parse ignores case. Because StatusGrouping is an enum, it also accepts comma lists
         // of names and numeric strings.
-        status = (StatusGrouping)Enum.Parse(typeof(StatusGrouping), m_enumSatus, ignoreCase: true);
+        status = (StatusGrouping)Enum.Parse(typeof(StatusGrouping), m_enumStatus, ignoreCase: true);
         RefreshStatusButtons(status);
 
         // The end date is pushed forward one day so the filter's "<=" bound covers the whole
@@ -244,7 +244,7 @@ public class frmManageTimesheets : DevExpress.XtraBars.Ribbon.RibbonForm
     public frmManageTimesheets(string enumStatus)
     {
         InitializeComponent();
-        m_enumSatus = enumStatus;
+        m_enumStatus = enumStatus;
     }
 
     public frmManageTimesheets()
@@ -293,10 +293,10 @@ public class frmManageTimesheets : DevExpress.XtraBars.Ribbon.RibbonForm
                 return false;
             }
 
-            DateTime d = (DateTime)item["timesheet_timesheetout"];
-            DateTime d2 = (DateTime)item["timesheet_timesheetin"];
+            DateTime dateOut = (DateTime)item["timesheet_timesheetout"];
+            DateTime dateIn = (DateTime)item["timesheet_timesheetin"];
 
-            if (d2.Date != d.Date)
+            if (dateIn.Date != dateOut.Date)
             {
                 alertControl1.Show(this, "Midnight Checkout Adjustment", "The system has adjusted the current entry that spanned through a midnight. This is essential for proper payroll calculations (work hours that cross pay/overtime intervals).");
                 return true;
@@ -309,38 +309,38 @@ public class frmManageTimesheets : DevExpress.XtraBars.Ribbon.RibbonForm
 
     private string GenerateStatusFilter()
     {
-        string text = "";
-        ArrayList arrayList = new ArrayList();
+        string statusFilter = "";
+        ArrayList statusTerms = new ArrayList();
         if (barShowAllApproved.Checked)
         {
-            arrayList.Add("timesheet_status = 'Approved'");
+            statusTerms.Add("timesheet_status = 'Approved'");
         }
 
         if (barShowAllPending.Checked)
         {
-            arrayList.Add("timesheet_status = 'Pending'");
+            statusTerms.Add("timesheet_status = 'Pending'");
         }
 
         if (barShowAllRejected.Checked)
         {
-            arrayList.Add("timesheet_status = 'Rejected'");
+            statusTerms.Add("timesheet_status = 'Rejected'");
         }
 
-        string[] array = arrayList.ToArray(typeof(string)) as string[];
-        text = string.Join(" or ", array);
+        string[] statusTermArray = statusTerms.ToArray(typeof(string)) as string[];
+        statusFilter = string.Join(" or ", statusTermArray);
         // Both dates are written with the en-US culture so the SQL text always uses month/day
         // order, whatever the user's locale. A null 'Out' becomes 1/1/1900, which is always before
         // the end bound, so open entries still in progress pass the date test.
-        string text2 = "timesheet_timesheetin >= '" + m_dateStart.ToString(new CultureInfo("en-US")) + "' and isnull(timesheet_timesheetout, cast('1/1/1900' as datetime) ) <= '" + m_dateEnd.ToString(new CultureInfo("en-US")) + "'";
-        if (!string.IsNullOrEmpty(text))
+        string dateFilter = "timesheet_timesheetin >= '" + m_dateStart.ToString(new CultureInfo("en-US")) + "' and isnull(timesheet_timesheetout, cast('1/1/1900' as datetime) ) <= '" + m_dateEnd.ToString(new CultureInfo("en-US")) + "'";
+        if (!string.IsNullOrEmpty(statusFilter))
         {
             // The status terms are joined with "or" and wrapped in parentheses so the date "and"
             // applies to every status. With no status box checked, only the date condition is
             // used, so every status is shown.
-            return text2 + " and (" + text + ")";
+            return dateFilter + " and (" + statusFilter + ")";
         }
 
-        return text2;
+        return dateFilter;
     }
 
     private bool Save()
@@ -372,15 +372,15 @@ public class frmManageTimesheets : DevExpress.XtraBars.Ribbon.RibbonForm
         }
         catch (Exception ex)
         {
-            string text = ex.Message;
+            string message = ex.Message;
             if (ex.Message.Contains("\r"))
             {
                 // Only the first line of a multi-line message is shown, and the same line goes to
                 // the status bar.
-                text = ex.Message.Substring(0, ex.Message.IndexOf('\r'));
+                message = ex.Message.Substring(0, ex.Message.IndexOf('\r'));
             }
 
-            if (XtraMessageBox.Show(text + "\nWould you like to reject the changes?\n\nYes - Reject change(s) and clear the row error indicator.\nNo - I would like to edit the incorrect row.", Globals.APP.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Hand) == DialogResult.Yes)
+            if (XtraMessageBox.Show(message + "\nWould you like to reject the changes?\n\nYes - Reject change(s) and clear the row error indicator.\nNo - I would like to edit the incorrect row.", Globals.APP.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Hand) == DialogResult.Yes)
             {
                 // "Yes" reverts every unsaved timesheet change, not just the failing row.
                 punchClockDataSet.timesheet.RejectChanges();
@@ -394,7 +394,7 @@ public class frmManageTimesheets : DevExpress.XtraBars.Ribbon.RibbonForm
             }
 
             barStatus.Glyph = PunchClock.error;
-            barStatus.Caption = text;
+            barStatus.Caption = message;
 
             return false;
         }
@@ -627,10 +627,10 @@ public class frmManageTimesheets : DevExpress.XtraBars.Ribbon.RibbonForm
     {
         m_dateStart = dateStart;
         m_dateEnd = dateEnd;
-        GridView obj = employeeGridControl.FocusedView as GridView;
+        GridView focusedView = employeeGridControl.FocusedView as GridView;
         // Fill clears and reloads the table (ClearBeforeFill), so the focused handle is saved here
         // and restored afterwards.
-        int focusedRowHandle = obj.FocusedRowHandle;
+        int focusedRowHandle = focusedView.FocusedRowHandle;
 
         // An inverted range shows a message and leaves the loaded data untouched.
         if (m_dateStart <= m_dateEnd)
@@ -647,7 +647,7 @@ public class frmManageTimesheets : DevExpress.XtraBars.Ribbon.RibbonForm
                 throw new FailedConnectionException();
             }
 
-            obj.FocusedRowHandle = focusedRowHandle;
+            focusedView.FocusedRowHandle = focusedRowHandle;
         }
         else
         {
@@ -732,31 +732,31 @@ public class frmManageTimesheets : DevExpress.XtraBars.Ribbon.RibbonForm
 
         try
         {
-            GridView obj = (GridView)sender;
-            var timesheetRow = (PunchClockDataSet.timesheetRow)((DataRowView)obj.GetRow(e.RowHandle)).Row;
+            GridView gridView = (GridView)sender;
+            var timesheetRow = (PunchClockDataSet.timesheetRow)((DataRowView)gridView.GetRow(e.RowHandle)).Row;
             if (e.Column.Name == coltimesheet_timesheetin.Name)
             {
-                int num = timesheetRow.timesheet_employee_id;
+                int employeeId = timesheetRow.timesheet_employee_id;
                 // When the time is cleared, the offset is stored as 0.
                 double employeeUTCOffsetByLocalDateTime = 0;
                 if (timesheetRow["timesheet_timesheetin"] != DBNull.Value)
                 {
-                    employeeUTCOffsetByLocalDateTime = Employees.GetEmployeeUTCOffsetByLocalDateTime(timesheetRow.timesheet_timesheetin, num, Gl.ConnectionString);
+                    employeeUTCOffsetByLocalDateTime = Employees.GetEmployeeUTCOffsetByLocalDateTime(timesheetRow.timesheet_timesheetin, employeeId, Gl.ConnectionString);
                 }
                 // Setting the offset raises CellValueChanged again, but for the offset column,
                 // which neither branch handles, so it does not loop.
-                obj.SetRowCellValue(e.RowHandle, coltimesheet_utcoffset, employeeUTCOffsetByLocalDateTime);
+                gridView.SetRowCellValue(e.RowHandle, coltimesheet_utcoffset, employeeUTCOffsetByLocalDateTime);
             }
             else if (e.Column.Name == coltimesheet_timesheetout.Name)
             {
-                int num2 = timesheetRow.timesheet_employee_id;
-                double employeeUTCOffsetByLocalDateTime2 = 0;
+                int employeeId = timesheetRow.timesheet_employee_id;
+                double employeeUTCOffsetByLocalDateTime = 0;
                 if (timesheetRow["timesheet_timesheetout"] != DBNull.Value)
                 {
-                    employeeUTCOffsetByLocalDateTime2 = Employees.GetEmployeeUTCOffsetByLocalDateTime(timesheetRow.timesheet_timesheetout, num2, Gl.ConnectionString);
+                    employeeUTCOffsetByLocalDateTime = Employees.GetEmployeeUTCOffsetByLocalDateTime(timesheetRow.timesheet_timesheetout, employeeId, Gl.ConnectionString);
                 }
 
-                obj.SetRowCellValue(e.RowHandle, coltimesheet_utcoffsetout, employeeUTCOffsetByLocalDateTime2);
+                gridView.SetRowCellValue(e.RowHandle, coltimesheet_utcoffsetout, employeeUTCOffsetByLocalDateTime);
 
             }
         }
@@ -764,18 +764,18 @@ public class frmManageTimesheets : DevExpress.XtraBars.Ribbon.RibbonForm
         {
             XtraMessageBox.Show("The time zone for the current user was not configured by the administrator.\nHave your administrator assign a time zone for the user in the Employee Form.", "Invalid time zone.", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
-        catch (Exception ex2)
+        catch (Exception ex)
         {
             XtraMessageBox.Show("There was an error retrieving the time zone for the employee. Please see the windows event log for more details.", "Invalid time zone.", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-            Logger.PostToEventLog(EventLogEntryType.Error, ex2.Message);
+            Logger.PostToEventLog(EventLogEntryType.Error, ex.Message);
         }
     }
 
     private void gridView2_InitNewRow(object sender, InitNewRowEventArgs e)
     {
-        ColumnView obj = employeeGridControl.FocusedView as ColumnView;
+        ColumnView focusedView = employeeGridControl.FocusedView as ColumnView;
         // New entries start out marked as paid.
-        obj.SetRowCellValue(e.RowHandle, "timesheet_paid", true);
+        focusedView.SetRowCellValue(e.RowHandle, "timesheet_paid", true);
     }
 
     private void gridView1_LostFocus(object sender, EventArgs e)
@@ -812,12 +812,12 @@ public class frmManageTimesheets : DevExpress.XtraBars.Ribbon.RibbonForm
         masterView.BeginUpdate();
         try
         {
-            int num = masterView.GetRelationCount(masterRowHandle);
+            int relationCount = masterView.GetRelationCount(masterRowHandle);
             // Relations are expanded from last to first. Detail rows are expanded recursively.
-            for (int num2 = num - 1; num2 >= 0; num2--)
+            for (int relationIndex = relationCount - 1; relationIndex >= 0; relationIndex--)
             {
-                masterView.ExpandMasterRow(masterRowHandle, num2);
-                var gridView = masterView.GetDetailView(masterRowHandle, num2) as GridView;
+                masterView.ExpandMasterRow(masterRowHandle, relationIndex);
+                var gridView = masterView.GetDetailView(masterRowHandle, relationIndex) as GridView;
                 if (gridView != null)
                 {
                     int dataRowCount = gridView.DataRowCount;
@@ -854,9 +854,9 @@ public class frmManageTimesheets : DevExpress.XtraBars.Ribbon.RibbonForm
     private void gridView2_ValidateRow(object sender, ValidateRowEventArgs e)
     {
         var gridView = (GridView)sender;
-        object rowCellValue = gridView.GetRowCellValue(e.RowHandle, coltimesheet_timesheetin);
-        object rowCellValue2 = gridView.GetRowCellValue(e.RowHandle, coltimesheet_timesheetout);
-        if (rowCellValue == DBNull.Value)
+        object timesheetIn = gridView.GetRowCellValue(e.RowHandle, coltimesheet_timesheetin);
+        object timesheetOut = gridView.GetRowCellValue(e.RowHandle, coltimesheet_timesheetout);
+        if (timesheetIn == DBNull.Value)
         {
             e.ErrorText = "Timesheet entries require a value for the 'In' field.\n\n";
             gridView.SetColumnError(gridView.Columns["timesheet_timesheetin"], "Can not be empty.", ErrorType.Critical);
@@ -864,23 +864,23 @@ public class frmManageTimesheets : DevExpress.XtraBars.Ribbon.RibbonForm
         }
         else
         {
-            var d = (DateTime)rowCellValue;
-            if (rowCellValue2 != DBNull.Value)
+            var dateIn = (DateTime)timesheetIn;
+            if (timesheetOut != DBNull.Value)
             {
-                var d2 = (DateTime)rowCellValue2;
+                var dateOut = (DateTime)timesheetOut;
                 // The span is measured in calendar days, not hours. 'In' at 23:00 with 'Out' at
                 // 00:30 the next day is 1 and is allowed. Any 'Out' two or more dates later is
                 // rejected, even if it is only a few hours later.
-                if (d2.Date.Subtract(d.Date).Days > 1)
+                if (dateOut.Date.Subtract(dateIn.Date).Days > 1)
                 {
                     e.ErrorText = "Timesheet spans can not include more than one midnight.\n\n";
                     gridView.SetColumnError(gridView.Columns["timesheet_timesheetout"], "Timesheet spans can not include more than one midnight.");
                     e.Valid = false;
                 }
-                else if (d2 < d)
+                else if (dateOut < dateIn)
                 {
-                    e.ErrorText = $"Timesheet 'Out' entries can not be less than 'In' entries\n(Out at: {d2} < In at: {d}).\n\n";
-                    gridView.SetColumnError(gridView.Columns["timesheet_timesheetout"], $"Timesheet 'Out' entries can not be less than 'In' entries (Out at: {d2} < In at: {d}).");
+                    e.ErrorText = $"Timesheet 'Out' entries can not be less than 'In' entries\n(Out at: {dateOut} < In at: {dateIn}).\n\n";
+                    gridView.SetColumnError(gridView.Columns["timesheet_timesheetout"], $"Timesheet 'Out' entries can not be less than 'In' entries (Out at: {dateOut} < In at: {dateIn}).");
                     e.Valid = false;
                 }
             }
