@@ -1,17 +1,12 @@
 using System;
-using System.Collections.Generic;
 using System.Windows.Forms;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraVerticalGrid;
 using DevExpress.XtraVerticalGrid.Rows;
-using System.Data.SqlClient;
-using System.Data.OleDb;
 using System.Reflection;
 using Valrovio.Diagnostics;
-using System.IO;
 using System.Collections;
 using System.Text.RegularExpressions;
-using System.Diagnostics;
 using Valrovio.VisualFramework.Components;
 
 namespace PunchIn {

@@ -1,16 +1,11 @@
 using System;
-using System.Collections.Generic;
 using System.Collections;
-using System.ComponentModel;
 using System.Data;
-using System.Drawing;
 using System.Windows.Forms;
 using System.Text.RegularExpressions;
 
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraVerticalGrid.Rows;
 using System.Data.SqlClient;
 using System.Diagnostics;
@@ -20,7 +15,6 @@ using TimeZoneHelper = Valrovio.Framework.Helper.DateTimeHelper.TimeZoneHelper;
 using PunchIn.Models;
 using Valrovio.Biometric;
 using Newtonsoft.Json;
-using Valrovio.Framework.Configuration;
 using Valrovio.Database;
 
 namespace PunchIn

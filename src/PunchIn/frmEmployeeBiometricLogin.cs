@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 
 using Valrovio.Diagnostics;
-using Valrovio.VisualFramework;
 using Valrovio.VisualFramework.Components;
 using Valrovio.Biometric;
 

@@ -1,12 +1,8 @@
 #region "USINGS"
 using System;
 using System.Collections;
-using System.Data;
-using System.Drawing;
-using System.IO;
 using System.Windows.Forms;
 using System.Text.RegularExpressions;
-using DevExpress.LookAndFeel;
 using DevExpress.XtraEditors;
 using DevExpress.XtraBars;
 using Valrovio.VisualFramework.Components;

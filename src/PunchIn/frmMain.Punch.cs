@@ -1,13 +1,7 @@
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Repository;
-using Valrovio.Biometric;
-using Valrovio.Framework;
-using Valrovio.Framework.Configuration;
 using Valrovio.Framework.Diagnostics;
-using Valrovio.VisualFramework;
 using Valrovio.VisualFramework.Components;
 using Valrovio.VisualFramework.Forms;
-using PunchIn.Globals;
 using System;
 using System.ComponentModel;
 using System.Configuration;

@@ -5,10 +5,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Data.SqlClient;
 using System.Diagnostics;
-using System.IO;
-using System.Linq;
 using System.Reflection;
-using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using DevExpress.LookAndFeel;
@@ -26,7 +23,6 @@ using Valrovio.Biometric;
 using Valrovio.Configuration;
 using Valrovio.Framework.Diagnostics;
 using Valrovio.Framework.Platform;
-using Valrovio.Registration;
 using Valrovio.VisualFramework.Components;
 using Valrovio.Database;
 

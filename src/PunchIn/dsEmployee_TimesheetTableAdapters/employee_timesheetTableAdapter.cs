@@ -1,7 +1,4 @@
 namespace PunchIn.dsEmployee_TimesheetTableAdapters {
-    using System;
-    using System.Data;
-    using System.Diagnostics;
 
     /// <summary>
     ///Represents the connection and commands used to retrieve and save data.
