@@ -416,7 +416,7 @@ namespace PunchIn {
 
         private void rgbiSkins_Gallery_InitDropDownGallery(object sender, InplaceGalleryEventArgs e) {
             e.PopupGallery.CreateFrom(rgbiSkins.Gallery);
-            ( (DevExpress.XtraBars.Ribbon.Gallery.StandaloneGallery)e.PopupGallery).AllowFilter = false;
+            e.PopupGallery.AllowFilter = false;
             e.PopupGallery.ShowItemText = true;
             e.PopupGallery.ShowGroupCaption = true;
             e.PopupGallery.AllowHoverImages = false;
