@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 
 using Valrovio.Diagnostics;
-using Valrovio.VisualFramework;
 using Valrovio.VisualFramework.Components;
 using Valrovio.Biometric;
 
@@ -102,7 +101,7 @@ namespace PunchIn
             CloseForm();
         }
 
-        private void frmEmployeeLogin_Load(object sender, EventArgs e)
+        private void frmEmployeeBiometricLogin_Load(object sender, EventArgs e)
         {
             if (_verification != null)
             {
@@ -110,7 +109,7 @@ namespace PunchIn
             }
         }
 
-        private void frmEmployeeLogin_FormClosed(object sender, FormClosedEventArgs e)
+        private void frmEmployeeBiometricLogin_FormClosed(object sender, FormClosedEventArgs e)
         {
             StopCapture();
         }

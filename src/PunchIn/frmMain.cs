@@ -5,10 +5,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Data.SqlClient;
 using System.Diagnostics;
-using System.IO;
-using System.Linq;
 using System.Reflection;
-using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using DevExpress.LookAndFeel;
@@ -26,7 +23,6 @@ using Valrovio.Biometric;
 using Valrovio.Configuration;
 using Valrovio.Framework.Diagnostics;
 using Valrovio.Framework.Platform;
-using Valrovio.Registration;
 using Valrovio.VisualFramework.Components;
 using Valrovio.Database;
 
@@ -500,8 +496,8 @@ namespace PunchIn
             {
                 // report framework version only if configuration mode is on
                 if (dbappsettings.GetSetting("ConfigurationOn", "false") != "true") return;
-                string frameworsList = string.Join(",", Valrovio.Framework.Platform.FrameworkVersionDetection.InstalledFrameworkVersionsAndServicePacksList);
-                dbappsettings.SaveSetting("FrameworkVersions" + ":" + Valrovio.Registration.Device.GenerateLocalDevice(), frameworsList);
+                string frameworksList = string.Join(",", Valrovio.Framework.Platform.FrameworkVersionDetection.InstalledFrameworkVersionsAndServicePacksList);
+                dbappsettings.SaveSetting("FrameworkVersions" + ":" + Valrovio.Registration.Device.GenerateLocalDevice(), frameworksList);
                 string osversion = Environment.OSVersion.VersionString + " " + (PlatformArchitecture.Is64BitOperatingSystem ? "x64" : "x86");
                 dbappsettings.SaveSetting("OSVersions" + ":" + Valrovio.Registration.Device.GenerateLocalDevice(), osversion);
             }
