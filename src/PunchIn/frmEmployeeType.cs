@@ -84,9 +84,7 @@ namespace PunchIn
 		
 		public frmEmployeeType()
 		{
-            ////BeforeInitializeComponent
 			InitializeComponent();
-            ////AfterInitializeComponent
 		}
 		#endregion 
 		#region "Event Handlers"
@@ -98,18 +96,15 @@ namespace PunchIn
 		
 		private void barSearchEmployeeType_EditValueChanged(System.Object sender, System.EventArgs e)
 		{
-			////BeforebarSearchEmployeeType_EditValueChanged
 			int position = employeetypeBindingSource2.Find("employeetype_id", barSearchEmployeeTypes.EditValue);
 			if (position >= 0)
 			{
 				employeetypeBindingSource2.Position = position;
 			}
-			////AfterbarSearchEmployeeType_EditValueChanged
 		}
 		
 		private void barAddEmployeeType_ItemClick(System.Object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
-			////BeforebarAddEmployeeType_ItemClick
 			vGridControl1.CloseEditor();
 			// The current record must pass validation before a new one is added. Otherwise the
 			// user stays on it.
@@ -119,12 +114,10 @@ namespace PunchIn
 			}
 			
 			employeetypeBindingSource2.AddNew();
-			////AfterbarAddEmployeeType_ItemClick
 		}
 
         private void frmEmployeeType_Load(object sender, System.EventArgs e)
         {
-            ////BeforefrmEmployeeType_Load
             employeetypeTableAdapter.InitializeGlobals();
 
             try
@@ -137,7 +130,6 @@ namespace PunchIn
             {
                 throw new FailedConnectionException();
             }
-            ////AfterfrmEmployeeType_Load
         }
 		
 		/// <summary>
@@ -145,7 +137,6 @@ namespace PunchIn
 		/// </summary>
 		private void barButtonSave_ItemClick(System.Object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
-			////BeforebarButtonSave_ItemClick
 			vGridControl1.FocusedRow = rowemployeetype_id;
 			vGridControl1.CloseEditor();
 			if (!vGridControl1.UpdateFocusedRecord())
@@ -159,14 +150,11 @@ namespace PunchIn
 			{
 				employeetypeTableAdapter.Update(punchClockDataSet.employeetype);
 			}
-			////AfterbarButtonSave_ItemClick
 		}
 		
 		private void barExit_ItemClick(System.Object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
-			////BeforebarExit_ItemClick
 			this.Close();
-			////AfterbarExit_ItemClick
 		}
 		
 		private bool Save()
@@ -217,14 +205,11 @@ namespace PunchIn
 		/// </summary>
 		private void frmEmployeeType_FormClosing(System.Object sender, FormClosingEventArgs e)
 		{
-			////BeforefrmEmployeeType_FormClosing
 			e.Cancel = !Save();
-			////AfterfrmEmployeeType_FormClosing
 		}
 		
 		private void barDeleteEmployeeType_ItemClick(System.Object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
-			////BeforebarDeleteEmployeeType_ItemClick
 			if (XtraMessageBox.Show("Are you sure you want to delete the selected record? You will not be able to undo this delete.", 
 									PunchIn.Globals.APP.Title, 
 									MessageBoxButtons.YesNo, 
@@ -248,17 +233,14 @@ namespace PunchIn
                                         MessageBoxIcon.Exclamation);
                 }
 			}
-			////AfterbarDeleteEmployeeType_ItemClick
 		}
 
         private void vGridControl1_KeyDown(object sender, KeyEventArgs e)
         {
-            ////BeforevGridControl1_KeyDown
             if (e.KeyCode == Keys.Delete)
             {
                 barDeleteEmployeeType_ItemClick(sender, null);
             }
-            ////AftervGridControl1_KeyDown
         }
 
         /// <summary>
@@ -267,40 +249,31 @@ namespace PunchIn
         /// </summary>
         private void vGridControl1_FocusedRowChanged(object sender, DevExpress.XtraVerticalGrid.Events.FocusedRowChangedEventArgs e)
         {
-            ////BeforevGridControl1_FocusedRowChanged
             if(e.Row != null)
                 if(e.Row.Tag != null)
                     barStatus.Caption = e.Row.Tag.ToString();
-            ////AfterBvGridControl1_FocusedRowChanged
         }
 
         private void repositoryItemCheckEditVacationAccruals_EditValueChanged(object sender, EventArgs e)
         {
-            ////BeforerepositoryItemCheckEditVacationAccruals_EditValueChanged
             vGridControl1.PostEditor();
-            ////AfterrepositoryItemCheckEditVacationAccruals_EditValueChanged
         }
 
         private void barHelp_ItemClick(object sender, ItemClickEventArgs e)
         {
-            ////BeforebarHelp_ItemClick
             Help.ShowHelp(this, helpProvider1.HelpNamespace, HelpNavigator.TableOfContents);
             // The first call opens the help file's contents. The second then goes to the Employee
             // Types page in the same file.
             Help.ShowHelp(this, helpProvider1.HelpNamespace, HelpNavigator.Topic, "EditEmployeeTypes.htm");
-            ////AfterbarHelp_ItemClick
         }
 
         private void vGridControl1_InitNewRecord(object sender, DevExpress.XtraVerticalGrid.Events.RecordIndexEventArgs e)
         {
-            ////BeforevGridControl1_InitNewRecord
             vGridControl1.SetCellValue(vGridControl1.Rows.GetRowByFieldName("employeetype_name", true), e.RecordIndex, "");
-            ////AfterBvGridControl1_InitNewRecord
         }
 
         private void vGridControl1_InvalidRecordException(object sender, DevExpress.XtraVerticalGrid.Events.InvalidRecordExceptionEventArgs e)
         {
-            ////BeforevGridControl1_InvalidRecordException
             e.ExceptionMode = DevExpress.XtraEditors.Controls.ExceptionMode.DisplayError;
 
             DevExpress.XtraVerticalGrid.Rows.BaseRow row = vGridControl1.GetRowByFieldName("employeetype_name");
@@ -308,20 +281,16 @@ namespace PunchIn
             // validated field.
             vGridControl1.FocusedRecord = e.RecordIndex;
             vGridControl1.FocusedRow = row;
-            ////AfterBvGridControl1_InvalidRecordException
         }
 
         private void vGridControl1_ShownEditor(object sender, EventArgs e)
         {
-            ////BeforevGridControl1_ShownEditor
             vGridControl1.ActiveEditor.IsModified = true;
-            ////AftervGridControl1_ShownEditor
         }
         
        
         private void vGridControl1_ValidateRecord(object sender, DevExpress.XtraVerticalGrid.Events.ValidateRecordEventArgs e)
         {
-            ////BeforevGridControl1_ValidateRecord
             try
             {
                 Hashtable fieldValidationTable = new Hashtable();
@@ -355,12 +324,10 @@ namespace PunchIn
             {
                 XtraMessageBox.Show("Could not connect to the database to retrieve important employee type information. Database error:" + ex.Message);
             }
-            ////AftervGridControl1_ValidateRecord
         }
 
         private void vGridControl1_ValidatingEditor(object sender, DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventArgs e)
         {
-            ////BeforevGridControl1_ValidatingEditor
             Hashtable fieldValidationTable = new Hashtable();
 
             // Keep this table in step with the one in ValidateRecord. This one checks only the
@@ -381,14 +348,11 @@ namespace PunchIn
                     e.Valid = false;
                 }
             }
-            ////AftervGridControl1_ValidatingEditor
         }
 
         private void barSearchEmployeeTypes_ShownEditor(object sender, ItemClickEventArgs e)
         {
-            ////BeforebarSearchEmployeeTypes_ShownEditor
             barSearchEmployeeTypes.EditValue = -1;
-            ////AfterbarSearchEmployeeTypes_ShownEditor
         }
 
 		#endregion 
