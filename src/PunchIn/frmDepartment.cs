@@ -234,7 +234,7 @@ namespace PunchIn {
 		#region Generated Code
 		private System.ComponentModel.IContainer components;
 		private DevExpress.XtraBars.Ribbon.RibbonControl ribbon;
-		private DevExpress.XtraBars.Ribbon.RibbonPage ribbonPageManageEmployeeTypes;
+		private DevExpress.XtraBars.Ribbon.RibbonPage ribbonPageManageDepartments;
 		private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroup1;
 		private DevExpress.XtraBars.Ribbon.RibbonStatusBar ribbonStatusBar;
 		private DevExpress.XtraEditors.PanelControl clientPanel;
@@ -297,7 +297,7 @@ namespace PunchIn {
 			this.barStatus = new DevExpress.XtraBars.BarStaticItem();
 			this.barHelp = new DevExpress.XtraBars.BarButtonItem();
 			this.barExit = new DevExpress.XtraBars.BarButtonItem();
-			this.ribbonPageManageEmployeeTypes = new DevExpress.XtraBars.Ribbon.RibbonPage();
+			this.ribbonPageManageDepartments = new DevExpress.XtraBars.Ribbon.RibbonPage();
 			this.ribbonPageGroup1 = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
 			this.ribbonPageGroup2 = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
 			this.ribbonPageGroup3 = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
@@ -342,10 +342,10 @@ namespace PunchIn {
 			this.ribbon.MaxItemId = 12;
 			this.ribbon.Name = "ribbon";
 			this.ribbon.Pages.AddRange(new DevExpress.XtraBars.Ribbon.RibbonPage[] {
-            this.ribbonPageManageEmployeeTypes});
+            this.ribbonPageManageDepartments});
 			this.ribbon.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
             this.repositoryItemLookUpEdit1});
-			this.ribbon.SelectedPage = this.ribbonPageManageEmployeeTypes;
+			this.ribbon.SelectedPage = this.ribbonPageManageDepartments;
 			this.ribbon.Size = new System.Drawing.Size(756, 143);
 			this.ribbon.StatusBar = this.ribbonStatusBar;
 			// 
@@ -434,16 +434,16 @@ namespace PunchIn {
 			this.barExit.Name = "barExit";
 			this.barExit.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barExit_ItemClick);
 			// 
-			// ribbonPageManageEmployeeTypes
+			// ribbonPageManageDepartments
 			// 
-			this.ribbonPageManageEmployeeTypes.Groups.AddRange(new DevExpress.XtraBars.Ribbon.RibbonPageGroup[] {
+			this.ribbonPageManageDepartments.Groups.AddRange(new DevExpress.XtraBars.Ribbon.RibbonPageGroup[] {
             this.ribbonPageGroup1,
             this.ribbonPageGroup2,
             this.ribbonPageGroup3,
             this.ribbonPageGroup4});
-			this.ribbonPageManageEmployeeTypes.KeyTip = "";
-			this.ribbonPageManageEmployeeTypes.Name = "ribbonPageManageEmployeeTypes";
-			this.ribbonPageManageEmployeeTypes.Text = "Departments";
+			this.ribbonPageManageDepartments.KeyTip = "";
+			this.ribbonPageManageDepartments.Name = "ribbonPageManageDepartments";
+			this.ribbonPageManageDepartments.Text = "Departments";
 			// 
 			// ribbonPageGroup1
 			// 
