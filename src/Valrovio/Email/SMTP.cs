@@ -149,10 +149,6 @@ namespace Valrovio.Email
                 objNSStream.Close();
                 clientStatusCheck.Close();
             }
-            catch (InvalidOperationException)
-            {
-                throw;
-            }
             finally
             {
                 objTCPClient.Close();
