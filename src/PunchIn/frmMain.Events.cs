@@ -408,8 +408,8 @@ namespace PunchIn {
             button.LookAndFeel.Painter.Border.DrawObject(info);
             info.Bounds = new Rectangle(indent, indent,width - indent * 2, height - indent *2);
             button.LookAndFeel.Painter.Button.DrawObject(info);
-            info.Cache.Dispose();
             info.Cache.Graphics.Dispose();
+            info.Cache.Dispose();
 
             return image;
         }
